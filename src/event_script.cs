@@ -731,7 +731,66 @@ public partial class event_script : MonoBehaviour
 
     }
 
+    public static bool event_sommon_hide_bool;
 
+    public Text event_text_left;
+    public Text event_text_right;
+    public Text event_text_left_name_text;
+    public Text event_text_right_name_text;
+    public GameObject event_pop_left;
+    public GameObject event_pop_right;
+    public GameObject player_spine_obj;
+    public text_script text_manager_text_script;
+    public npc_script npc_npc_script;
+    public monster_script monster_monster_script;
+    public player_act player_spine_player_act;
+    public TW_MultiStrings_All left_TW_MultiStrings_All;
+    public TW_MultiStrings_All right_TW_MultiStrings_All;
 
+    WaitForSeconds wait_talk_delay;
+    WaitForSeconds wait_talk_delay_2;
 
+    public void event_chk()
+    {
+    }
+
+    public void intro_1_start()
+    {
+    }
+
+    public void intro_2_start()
+    {
+    }
+
+    public void intro_3_player_die_start()
+    {
+    }
+
+    public void stage_no_delay()
+    {
+    }
+
+    public void big_attack_info()
+    {
+    }
+
+    public void all_black_bg_hide_revival_void()
+    {
+    }
+
+    void pop_left_on()
+    {
+    }
+
+    void pop_right_on()
+    {
+    }
+
+    void pop_left_pos_x_center()
+    {
+    }
+
+    void event_next_btn_open()
+    {
+    }
 }

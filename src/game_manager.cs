@@ -287,6 +287,13 @@ public class game_manager : MonoBehaviour {
     //펫 레벨
     public static int pet_1_level;
     public static int pet_2_level;
+    public static int pet_3_level;
+    public static int pet_1_up;
+    public static int pet_2_up;
+    public static int auto_sword_get;
+    public static int auto_stat_get;
+    public static bool dark_defence_item_bool;
+    public static bool dark_summon_atk_bool;
 
     //업적 저장
     public static int achieve_stage_clear;
@@ -2654,4 +2661,11 @@ public class game_manager : MonoBehaviour {
     
 
 
+    public void sword_limit_set()
+    {
+    }
+
+    public void dark_item_set()
+    {
+    }
 }

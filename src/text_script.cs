@@ -675,4 +675,334 @@ public partial class text_script : MonoBehaviour
 		
 		end_text_2.text = "すべてのストーリーを完了しました！" ;
 	}
+
+	public static string language_string;
+	public static string king_sword_name;
+	public static string sword_make_name_string;
+
+	public string name_string;
+	public string armor_name_string;
+	public string summon_string;
+	public string summon_name_string;
+	public string use_lv_no;
+
+	public Text archive_10_text;
+	public Text archive_11_text;
+	public Text archive_12_text;
+	public Text archive_1_text;
+	public Text archive_2_text;
+	public Text archive_3_text;
+	public Text archive_4_text;
+	public Text archive_5_text;
+	public Text archive_6_text;
+	public Text archive_7_text;
+	public Text archive_8_text;
+	public Text archive_9_text;
+	public Text archive_item_10_btn_text;
+	public Text archive_item_11_btn_text;
+	public Text archive_item_12_btn_text;
+	public Text archive_item_1_btn_text;
+	public Text archive_item_2_btn_text;
+	public Text archive_item_3_btn_text;
+	public Text archive_item_4_btn_text;
+	public Text archive_item_5_btn_text;
+	public Text archive_item_6_btn_text;
+	public Text archive_item_7_btn_text;
+	public Text archive_item_8_btn_text;
+	public Text archive_item_9_btn_text;
+	public Text armor_use_text_0;
+	public Text armor_use_text_1;
+	public Text armor_use_text_10;
+	public Text armor_use_text_11;
+	public Text armor_use_text_12;
+	public Text armor_use_text_13;
+	public Text armor_use_text_14;
+	public Text armor_use_text_15;
+	public Text armor_use_text_16;
+	public Text armor_use_text_17;
+	public Text armor_use_text_18;
+	public Text armor_use_text_19;
+	public Text armor_use_text_2;
+	public Text armor_use_text_3;
+	public Text armor_use_text_4;
+	public Text armor_use_text_5;
+	public Text armor_use_text_6;
+	public Text armor_use_text_7;
+	public Text armor_use_text_8;
+	public Text armor_use_text_9;
+	public Text auto_no_pop_text;
+	public Text auto_play_ing_text;
+	public Text auto_play_ing_text_2;
+	public Text auto_play_text_1;
+	public Text auto_play_text_2;
+	public Text blacksmith_make_text;
+	public Text blacksmith_make_text_ad;
+	public Text blacksmith_make_text_gem;
+	public Text blacksmith_make_text_iron;
+	public Text blacksmith_time_text;
+	public Text bonus_pop_btn_text;
+	public Text bonus_pop_text;
+	public Text btn_archive_pop_close_text;
+	public Text btn_artifact_pop_close_text;
+	public Text btn_auto_no_text;
+	public Text btn_auto_pop_close_text;
+	public Text btn_auto_start_text;
+	public Text btn_consumables_close_1_text;
+	public Text btn_consumables_close_2_text;
+	public Text btn_consumables_close_3_text;
+	public Text btn_consumables_ok_1_text;
+	public Text btn_consumables_ok_2_text;
+	public Text btn_game_end_pop_close_text;
+	public Text btn_game_end_text;
+	public Text btn_homeback_pop_close_text;
+	public Text btn_homeback_text;
+	public Text btn_now_use_text;
+	public Text btn_option_ok_text;
+	public Text btn_revival_ok_text;
+	public Text btn_revival_pop_close_text_1;
+	public Text btn_revival_pop_close_text_2;
+	public Text btn_shop_pop_close_text;
+	public Text btn_state_info_pop_close_text;
+	public Text btn_state_pop_close_text;
+	public Text btn_summon_pop_close_text;
+	public Text btn_weapon_pop_close_text;
+	public Text buy_gem_1_text;
+	public Text buy_gem_2_text;
+	public Text buy_gem_3_text;
+	public Text cloud_load_text;
+	public Text cloud_load_text_no;
+	public Text cloud_load_text_yes;
+	public Text cloud_pop_chk_text;
+	public Text cloud_save_text;
+	public Text cloud_save_text_no;
+	public Text cloud_save_text_yes;
+	public Text collect_text_armor;
+	public Text collect_text_summon;
+	public Text collect_text_weapon;
+	public Text consumables_pop_gem_text;
+	public Text consumables_pop_gold_text;
+	public Text consumables_pop_iron_text;
+	public Text continue_pop_text;
+	public Text continue_text_close_text;
+	public Text continue_text_text;
+	public Text dungeon_bottom_info_text;
+	public Text dungeon_close_btn_text;
+	public Text dungeon_no_money_text_1;
+	public Text dungeon_no_money_text_2;
+	public Text dungeon_text_1;
+	public Text dungeon_text_2;
+	public Text dungeon_text_info_1;
+	public Text dungeon_text_info_2;
+	public Text dungeton_start_btn_text_1;
+	public Text dungeton_start_btn_text_2;
+	public Text end_pop_text;
+	public Text end_text_1;
+	public Text end_text_2;
+	public Text home_back_pop_text;
+	public Text home_pop_wait_text;
+	public Text language_setting_text;
+	public Text lilith_artifact_info_1;
+	public Text lilith_artifact_info_2;
+	public Text lilith_artifact_name;
+	public Text mammon_artifact_info_1;
+	public Text mammon_artifact_info_2;
+	public Text mammon_artifact_name;
+	public Text next_btn_all_black_text;
+	public Text next_btn_text;
+	public Text option_text_archive;
+	public Text option_text_cloud;
+	public Text option_text_cloud_off;
+	public Text option_text_cloud_on;
+	public Text option_text_google;
+	public Text option_text_google_off;
+	public Text option_text_google_on;
+	public Text option_text_music;
+	public Text option_text_music_off;
+	public Text option_text_music_on;
+	public Text option_text_ranking;
+	public Text option_text_share;
+	public Text option_text_sound;
+	public Text option_text_sound_off;
+	public Text option_text_sound_on;
+	public Text pop_achieve;
+	public Text pop_blacksmith;
+	public Text pop_cloth;
+	public Text pop_dungeon;
+	public Text pop_item;
+	public Text pop_revival;
+	public Text pop_shop;
+	public Text pop_sword;
+	public Text revival_no_text_1;
+	public Text revival_no_text_2;
+	public Text revival_reward_text_1;
+	public Text revival_reward_text_2;
+	public Text revival_reward_text_3;
+	public Text revival_yes_text_1;
+	public Text revival_yes_text_2;
+	public Text shop_ad_atk_btn_text;
+	public Text shop_ad_atk_info_text;
+	public Text shop_ad_atk_text;
+	public Text shop_ad_gold_btn_text;
+	public Text shop_ad_gold_btn_text_2;
+	public Text shop_ad_gold_info_text;
+	public Text shop_ad_gold_info_text_2;
+	public Text shop_ad_gold_text;
+	public Text shop_ad_gold_text_2;
+	public Text shop_btn_gem;
+	public Text shop_btn_gold;
+	public Text shop_btn_iron;
+	public Text shop_bullet_text_1;
+	public Text shop_bullet_text_2;
+	public Text shop_bullet_text_3;
+	public Text shop_bullet_text_4;
+	public Text shop_buy_btn_no_text;
+	public Text shop_buy_btn_ok_text;
+	public Text shop_item_1_get_text;
+	public Text shop_item_1_info_text;
+	public Text shop_item_1_text;
+	public Text shop_item_2_get_text;
+	public Text shop_item_2_info_text;
+	public Text shop_item_2_text;
+	public Text shop_item_3_get_text;
+	public Text shop_item_3_info_text;
+	public Text shop_item_3_text;
+	public Text shop_item_4_get_text;
+	public Text shop_item_4_info_text;
+	public Text shop_item_4_text;
+	public Text shop_item_5_get_text;
+	public Text shop_item_5_info_text;
+	public Text shop_item_5_text;
+	public Text shop_item_6_get_text;
+	public Text shop_item_6_info_text;
+	public Text shop_item_6_text;
+	public Text shop_item_7_get_text;
+	public Text shop_item_7_info_text;
+	public Text shop_item_7_text;
+	public Text shop_item_8_get_text;
+	public Text shop_item_8_info_text;
+	public Text shop_item_8_text;
+	public Text shop_no_gem_btn_text;
+	public Text shop_no_gem_text;
+	public Text shop_set_item_1_get_text;
+	public Text shop_set_item_1_info_text;
+	public Text shop_set_item_1_text;
+	public Text shop_set_item_2_get_text;
+	public Text shop_set_item_2_info_text;
+	public Text shop_set_item_2_text;
+	public Text shop_set_item_3_get_text;
+	public Text shop_set_item_3_info_text;
+	public Text shop_set_item_3_text;
+	public Text state_info_text_1;
+	public Text state_info_text_1_1;
+	public Text state_info_text_2;
+	public Text state_info_text_2_1;
+	public Text state_info_text_3;
+	public Text state_info_text_3_1;
+	public Text state_info_text_4;
+	public Text state_info_text_4_1;
+	public Text state_point_text;
+	public Text state_pop_back;
+	public Text state_pop_more;
+	public Text state_text_1_Text;
+	public Text summon_pop_text;
+	public Text summon_use_text_0;
+	public Text summon_use_text_1;
+	public Text summon_use_text_10;
+	public Text summon_use_text_11;
+	public Text summon_use_text_12;
+	public Text summon_use_text_13;
+	public Text summon_use_text_14;
+	public Text summon_use_text_2;
+	public Text summon_use_text_3;
+	public Text summon_use_text_4;
+	public Text summon_use_text_5;
+	public Text summon_use_text_6;
+	public Text summon_use_text_7;
+	public Text summon_use_text_8;
+	public Text summon_use_text_9;
+	public Text sword_cost_no_text;
+	public Text sword_now_use;
+	public Text sword_pop_close;
+	public Text sword_upgrade_after;
+	public Text sword_upgrade_btn_text;
+	public Text sword_upgrade_pop_close;
+	public Text sword_upgrade_pop_use;
+	public Text text_achieve;
+	public Text text_auto;
+	public Text text_battle_out;
+	public Text text_battle_start;
+	public Text text_blacksmith;
+	public Text text_cloth;
+	public Text text_dungeon;
+	public Text text_item;
+	public Text text_manager_text_script;
+	public Text text_option;
+	public Text text_revival;
+	public Text text_shop;
+	public Text text_state;
+	public Text text_summon;
+	public Text text_sword;
+	public Text total_point_text;
+	public Text treaser_get_btn_end_text;
+	public Text treaser_get_btn_no_text;
+	public Text treaser_get_btn_ok_text;
+	public Text treaser_get_btn_text;
+	public Text treaser_get_set_no_btn_text;
+	public Text treaser_state_btn_text;
+	public Text treaser_upgrade_btn_no_text;
+	public Text treaser_upgrade_btn_ok_text;
+	public Text treaser_upgrade_max_text;
+	public Text treasure_box_btn_text_1;
+	public Text treasure_box_btn_text_10;
+	public Text treasure_box_btn_text_11;
+	public Text treasure_box_btn_text_12;
+	public Text treasure_box_btn_text_13;
+	public Text treasure_box_btn_text_14;
+	public Text treasure_box_btn_text_15;
+	public Text treasure_box_btn_text_16;
+	public Text treasure_box_btn_text_17;
+	public Text treasure_box_btn_text_18;
+	public Text treasure_box_btn_text_19;
+	public Text treasure_box_btn_text_2;
+	public Text treasure_box_btn_text_20;
+	public Text treasure_box_btn_text_21;
+	public Text treasure_box_btn_text_22;
+	public Text treasure_box_btn_text_23;
+	public Text treasure_box_btn_text_24;
+	public Text treasure_box_btn_text_3;
+	public Text treasure_box_btn_text_4;
+	public Text treasure_box_btn_text_5;
+	public Text treasure_box_btn_text_6;
+	public Text treasure_box_btn_text_7;
+	public Text treasure_box_btn_text_8;
+	public Text treasure_box_btn_text_9;
+	public Text view_sword_text;
+
+	public void name_string_set(string name)
+	{
+	}
+
+	public void set_text_armor_name(int num)
+	{
+	}
+
+	public void set_text_summon_name(int num)
+	{
+	}
+
+	public void sword_make_name_chk(int num)
+	{
+	}
+
+	public void stage_num_set()
+	{
+	}
+
+	public void stage_text_view()
+	{
+	}
+
+	public void btn_language_set(int num)
+	{
+	}
 }

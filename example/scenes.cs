@@ -1,0 +1,73 @@
+// The host's part of Unity's scene files: lays out the title scene and the play scene and fills
+// every public field of their behaviours, as the scene would.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class scenes
+{
+	public const string title = "title";
+	/// <summary>The play scene, by the name title_script and game_manager load it.</summary>
+	public const string play = "corin_play";
+	/// <summary>Blank sprites a picture set holds: one more than the highest index the scripts use.</summary>
+	public const int sprite_count = 16;
+
+	static readonly Dictionary<Type, MonoBehaviour> instances = new Dictionary<Type, MonoBehaviour>();
+
+	/// <summary>The scene's one instance of a game class.</summary>
+	public static T find<T>() where T : MonoBehaviour
+	{
+		return (T)instances[typeof(T)];
+	}
+
+	public static void build(string name)
+	{
+		instances.Clear();
+		var classes = new List<Type>();
+		if (name == title) classes.Add(typeof(title_script));
+		else if (name == play)
+			classes.AddRange(typeof(game_manager).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour))
+				&& t != typeof(title_script) && t != typeof(sprite_script)).OrderBy(t => t.Name, StringComparer.Ordinal));
+		else throw new ArgumentException("no scene named " + name);
+
+		foreach (var type in classes)
+			instances[type] = (MonoBehaviour)new GameObject(type.Name).AddComponent(type);
+		foreach (var behaviour in instances.Values) fill_fields(behaviour);
+	}
+
+	static void fill_fields(MonoBehaviour behaviour)
+	{
+		foreach (var field in behaviour.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+		{
+			if (field.GetValue(behaviour) != null) continue;
+			var type = field.FieldType;
+			if (type == typeof(sprite_script))
+				field.SetValue(behaviour, new_sprite_script(field.Name));
+			else if (instances.ContainsKey(type))
+				field.SetValue(behaviour, instances[type]);
+			else if (type == typeof(GameObject))
+				field.SetValue(behaviour, new GameObject(field.Name));
+			else if (type == typeof(Sprite[]))
+				field.SetValue(behaviour, blank_sprites(field.Name));
+			else if (type.IsSubclassOf(typeof(Component)))
+				field.SetValue(behaviour, new GameObject(field.Name).AddComponent(type));
+		}
+	}
+
+	static sprite_script new_sprite_script(string name)
+	{
+		var holder = new GameObject(name).AddComponent<sprite_script>();
+		holder.sprite_img = blank_sprites(name);
+		return holder;
+	}
+
+	/// <summary>Placeholders for the art, which is not part of these scripts.</summary>
+	static Sprite[] blank_sprites(string name)
+	{
+		var sprites = new Sprite[sprite_count];
+		for (int i = 0; i < sprite_count; i++) sprites[i] = new Sprite { name = name + "_" + i };
+		return sprites;
+	}
+}

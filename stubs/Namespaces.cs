@@ -1,0 +1,7 @@
+// Stand-ins for Unity namespaces that the game's scripts only name in using lines (Ads, In-App
+// Purchasing, Events, EventSystems): one marker type each so the namespaces exist.
+namespace UnityEngine.Advertisements { internal static class namespace_marker { } }
+namespace UnityEngine.Purchasing { internal static class namespace_marker { } }
+namespace UnityEngine.Purchasing.Security { internal static class namespace_marker { } }
+namespace UnityEngine.Events { internal static class namespace_marker { } }
+namespace UnityEngine.EventSystems { internal static class namespace_marker { } }
