@@ -11,8 +11,19 @@ public static class scenes
 	public const string title = "title";
 	/// <summary>The play scene, by the name title_script and game_manager load it.</summary>
 	public const string play = "corin_play";
-	/// <summary>Blank sprites a picture set holds: one more than the highest index the scripts use.</summary>
-	public const int sprite_count = 16;
+	/// <summary>
+	/// Blank sprites a picture set holds: one more than the highest index the scripts reach (a sword
+	/// number up to 62 picks weapon_box_fly's sprite, a monster face number up to 51 its face).
+	/// </summary>
+	public const int sprite_count = 63;
+
+	/// <summary>
+	/// GameObject fields whose object the play scene keeps switched off until the game shows it:
+	/// the battle's popups, the parked home request, and the gems the loot pool leaves to the scene.
+	/// </summary>
+	static readonly HashSet<string> hidden_at_load = new HashSet<string> { "home_pop_wait_obj", "event_pop_obj",
+		"home_back_pop_obj", "continue_pop_obj", "auto_play_pop", "auto_play_no_pop", "auto_play_bottom_obj", "dungeon_pop_obj",
+		"gem_11_obj", "gem_12_obj", "gem_13_obj", "gem_14_obj", "gem_15_obj" };
 
 	static readonly Dictionary<Type, MonoBehaviour> instances = new Dictionary<Type, MonoBehaviour>();
 
@@ -48,7 +59,11 @@ public static class scenes
 			else if (instances.ContainsKey(type))
 				field.SetValue(behaviour, instances[type]);
 			else if (type == typeof(GameObject))
-				field.SetValue(behaviour, new GameObject(field.Name));
+			{
+				var obj = new GameObject(field.Name);
+				if (hidden_at_load.Contains(field.Name)) obj.SetActive(false);
+				field.SetValue(behaviour, obj);
+			}
 			else if (type == typeof(Sprite[]))
 				field.SetValue(behaviour, blank_sprites(field.Name));
 			else if (type.IsSubclassOf(typeof(Component)))

@@ -996,7 +996,7 @@ public class game_manager : MonoBehaviour {
 
 
         // Keyboard keys mirror the on-screen taps; up fires the heal only for pet_1_level 1, down
-        // fires the attack only for pet_1_level 2.
+        // fires the attack only for pet_2_level 1.
         if (Input.GetKeyDown(KeyCode.LeftArrow))
         {
             left_tab();
@@ -1014,7 +1014,7 @@ public class game_manager : MonoBehaviour {
         }
         if (Input.GetKeyDown(KeyCode.DownArrow))
         {
-            if (pet_1_level == 2)
+            if (pet_2_level == 1)
             {
                 player_spine_player_player_act.skill_attack();
             }

@@ -1,0 +1,21 @@
+// Stand-in for the Unity Ads SDK (UnityEngine.Advertisements): showing an ad plays nothing and
+// reports at once that the viewer watched it to the end.
+using System;
+
+namespace UnityEngine.Advertisements
+{
+	public enum ShowResult { Failed, Skipped, Finished }
+
+	public class ShowOptions
+	{
+		public Action<ShowResult> resultCallback;
+	}
+
+	public static class Advertisement
+	{
+		public static void Show(string placementId, ShowOptions showOptions)
+		{
+			if (showOptions != null && showOptions.resultCallback != null) showOptions.resultCallback(ShowResult.Finished);
+		}
+	}
+}
