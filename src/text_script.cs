@@ -686,6 +686,14 @@ public partial class text_script : MonoBehaviour
 	public string summon_name_string;
 	public string use_lv_no;
 
+	// The option screen's language button: its picture is the chosen language's, one sprite a
+	// language at the index the setters pass to btn_language_set.
+	public Image btn_language_Image;
+	public sprite_script btn_language_sprite_script;
+
+	// The stage the party is on, "stage-sub stage", as stage_num_set writes it.
+	public Text stage_text;
+
 	public Text archive_10_text;
 	public Text archive_11_text;
 	public Text archive_12_text;
@@ -935,7 +943,6 @@ public partial class text_script : MonoBehaviour
 	public Text text_cloth;
 	public Text text_dungeon;
 	public Text text_item;
-	public Text text_manager_text_script;
 	public Text text_option;
 	public Text text_revival;
 	public Text text_shop;
@@ -978,31 +985,121 @@ public partial class text_script : MonoBehaviour
 	public Text treasure_box_btn_text_9;
 	public Text view_sword_text;
 
+	/// <summary>
+	/// Brings back the language game_manager.game_save keeps as LANGUAGE_STRING. Awake comes before
+	/// every Start of the scene, whatever their order, so no Start (game_manager's calls into the
+	/// sword and stage labels) runs before the tag and the setters' strings are back. A missing key
+	/// reads as empty; an empty or unknown tag leaves the scene's labels as they are.
+	/// </summary>
+	void Awake()
+	{
+		language_string = PlayerPrefs.GetString("LANGUAGE_STRING");
+
+		if (language_string == "JAPAN") text_japan_set();
+		else if (language_string == "RUSIA") text_rusia_set();
+		else if (language_string == "CHINA") text_china_set();
+		else if (language_string == "ITALY") text_italy_set();
+	}
+
+	/// <summary>
+	/// Puts a character's on-screen name into name_string. Only the spellings the scripts already
+	/// use are held: the hero's from the title, Ares's from the story lines, Pudy's and Nero's
+	/// from the stat and dark shop labels. Any other name, and every language without its own
+	/// spelling, gets the Latin one.
+	/// </summary>
 	public void name_string_set(string name)
 	{
+		if (name == "player") name_string = "Corin";
+		if (name == "robin") name_string = "Robin";
+		if (name == "ares") name_string = "Ares";
+		if (name == "duncan") name_string = "Duncan";
+		if (name == "aron") name_string = "Aron";
+		if (name == "kundu") name_string = "Kundu";
+		if (name == "elisha") name_string = "Elisha";
+		if (name == "pudy") name_string = "Pudy";
+		if (name == "nero") name_string = "Nero";
+
+		if (language_string == "JAPAN")
+		{
+			if (name == "player") name_string = "コリーヌ";
+			if (name == "ares") name_string = "アレス";
+			if (name == "pudy") name_string = "プーディ";
+			if (name == "nero") name_string = "ネロ";
+		}
+		if (language_string == "RUSIA")
+		{
+			if (name == "player") name_string = "Корин";
+			if (name == "ares") name_string = "Арес";
+			if (name == "nero") name_string = "Нерон";
+		}
+		if (language_string == "CHINA")
+		{
+			if (name == "player") name_string = "高璘";
+			if (name == "ares") name_string = "阿瑞斯";
+		}
 	}
 
+	/// <summary>
+	/// The scripts hold no armour names, so an armour is named by the armour tab's label and its
+	/// number (get_armor_num).
+	/// </summary>
 	public void set_text_armor_name(int num)
 	{
+		armor_name_string = text_cloth.text + " " + num;
 	}
 
+	/// <summary>
+	/// summon_string is the summon tab's label, put before the summon's name. The names are the
+	/// ones game_manager gives each summon's level (summon_ent_lv is 0 ... summon_oger_king_lv is
+	/// 13); 14 is Ares, whose name follows the language.
+	/// </summary>
 	public void set_text_summon_name(int num)
 	{
+		string[] summon_names = new string[14] { "Ent", "Wolf", "White Wolf", "Lizard", "Turtle", "Crab", "Golem", "Ice Golem", "Fire Golem", "Sandman", "Iron Golem", "Skeleton", "Oger", "Oger King" };
+
+		summon_string = text_summon.text + " ";
+
+		if (num == 14)
+		{
+			name_string_set("ares");
+			summon_name_string = name_string;
+		}
+		else summon_name_string = summon_names[num];
 	}
 
+	/// <summary>
+	/// The scripts hold no sword names but the king's, so a sword made or found is named by the
+	/// weapon tab's label and its number (new_sword_get_num).
+	/// </summary>
 	public void sword_make_name_chk(int num)
 	{
+		sword_make_name_string = text_sword.text + " " + num;
 	}
 
+	/// <summary>
+	/// Writes the current stage and sub stage on the stage label, e.g. "12-3"; sub stage 5 is the
+	/// boss.
+	/// </summary>
 	public void stage_num_set()
 	{
+		stage_text.text = game_manager.stage_num + "-" + game_manager.stage_sub_num;
 	}
 
+	/// <summary>
+	/// Shows the stage label when the party walks into a stage or sub stage. stage_num_set follows
+	/// every call and writes the numbers.
+	/// </summary>
 	public void stage_text_view()
 	{
+		stage_text.gameObject.SetActive(true);
 	}
 
+	/// <summary>
+	/// Gives the language button the chosen language's picture: 9 Japanese, 3 Russian, 7 Chinese,
+	/// 6 Italian.
+	/// </summary>
 	public void btn_language_set(int num)
 	{
+		btn_language_Image.sprite = btn_language_sprite_script.sprite_img[num];
 	}
 }
