@@ -39,7 +39,8 @@ namespace UnityEngine
 		public static void SetString(string key, string value)
 		{
 			values.ints.Remove(key);
-			values.strings[key] = value;
+			// A null string is kept as an empty one.
+			values.strings[key] = value ?? "";
 		}
 
 		public static bool HasKey(string key) { return values.ints.ContainsKey(key) || values.strings.ContainsKey(key); }
