@@ -356,6 +356,10 @@ public class damage_num_script : MonoBehaviour
 		// summon_atk is a percentage of damage_total, rolled between 80% and 120%. Example:
 		// damage_total 1000 with summon_atk 150 gives 1200..1800.
 		damage_ran = (long)Random.Range ((game_manager.damage_total)*((summon_script.summon_atk)*0.01f)*0.8f, (game_manager.damage_total)*((summon_script.summon_atk)*0.01f)*1.2f); 
+		// The Summoner's Book (dark item "m") doubles every summon hit.
+		if (game_manager.dark_summon_atk_bool) {
+			damage_ran = damage_ran * 2;
+		}
 		battle_ui_script.hp_monster_now += damage_ran * -1;
 		battle_bottom_ui_set_battle_ui_script.monster_hp_down (); 
 		damage_view_string_set();
@@ -387,6 +391,11 @@ public class damage_num_script : MonoBehaviour
 		// Rounding happens before the cast, so half points round rather than truncate. A
 		// defense_bonus of 100 or more brings the value to zero or below.
 		damage_ran -= (long)Mathf.Round (damage_ran * (game_manager.defense_bonus * 0.01f));
+		// The Shadow Cloak (dark item "l") takes 0.1% more off per combo; Lerp stops at 90% (combo
+		// 900).
+		if (game_manager.dark_defence_item_bool) {
+			damage_ran -= (long)Mathf.Round (damage_ran * (Mathf.Lerp (0f, 90f, game_manager.combo_count / 900f) * 0.01f));
+		}
 		damage_view_string_set();
 		battle_bottom_ui_set_battle_ui_script.fever_minus ();
 		// A big boss attack delays the number by 0.4 seconds so that the sound and the hit effect

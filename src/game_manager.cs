@@ -169,7 +169,7 @@ public class game_manager : MonoBehaviour {
     public static int sword_62_level;
 
     /// <summary>
-    /// Upgrade caps are constants set in Start and never saved. Each sword N needs a level field, a
+    /// Upgrade caps set in Start (sword_limit_set lowers them), never saved. Each sword N needs a level field, a
     /// load and save key and a cap, all with the same index.
     /// </summary>
     public static int sword_0_limit;
@@ -905,6 +905,11 @@ public class game_manager : MonoBehaviour {
         sword_60_limit = 1900;
         sword_61_limit = 2000;
         sword_62_limit = 2200;
+
+        // Owned dark-shop items apply again after a restart; the Stone of dimension lowers the
+        // limits just set.
+        dark_shop_script.dark_item_get_string = PlayerPrefs.GetString("DARK_ITEM_GET_STRING");
+        dark_item_set();
 
 
 
@@ -2661,11 +2666,104 @@ public class game_manager : MonoBehaviour {
     
 
 
+    /// <summary>
+    /// The Stone of dimension (dark item "i"): every weapon's use-level limit is 30% lower than the
+    /// one Start sets, cut down to a whole level (3 becomes 2, 2200 becomes 1540). The values are
+    /// set outright, not scaled, so calling it again, as dark_item_buy and dark_item_set both do
+    /// for a purchase, lowers nothing twice.
+    /// </summary>
     public void sword_limit_set()
     {
+        sword_0_limit = (int)(1 * 0.7f);
+        sword_1_limit = (int)(3 * 0.7f);
+        sword_2_limit = (int)(5 * 0.7f);
+        sword_3_limit = (int)(7 * 0.7f);
+        sword_4_limit = (int)(9 * 0.7f);
+        sword_5_limit = (int)(11 * 0.7f);
+        sword_6_limit = (int)(14 * 0.7f);
+        sword_7_limit = (int)(17 * 0.7f);
+        sword_8_limit = (int)(20 * 0.7f);
+        sword_9_limit = (int)(24 * 0.7f);
+        sword_10_limit = (int)(28 * 0.7f);
+        sword_11_limit = (int)(32 * 0.7f);
+        sword_12_limit = (int)(36 * 0.7f);
+        sword_13_limit = (int)(40 * 0.7f);
+        sword_14_limit = (int)(45 * 0.7f);
+        sword_15_limit = (int)(50 * 0.7f);
+        sword_16_limit = (int)(55 * 0.7f);
+        sword_17_limit = (int)(60 * 0.7f);
+        sword_18_limit = (int)(65 * 0.7f);
+        sword_19_limit = (int)(70 * 0.7f);
+        sword_20_limit = (int)(75 * 0.7f);
+        sword_21_limit = (int)(80 * 0.7f);
+        sword_22_limit = (int)(86 * 0.7f);
+        sword_23_limit = (int)(92 * 0.7f);
+        sword_24_limit = (int)(100 * 0.7f);
+        sword_25_limit = (int)(110 * 0.7f);
+        sword_26_limit = (int)(120 * 0.7f);
+        sword_27_limit = (int)(130 * 0.7f);
+        sword_28_limit = (int)(145 * 0.7f);
+        sword_29_limit = (int)(160 * 0.7f);
+
+        sword_30_limit = (int)(175 * 0.7f);
+        sword_31_limit = (int)(190 * 0.7f);
+        sword_32_limit = (int)(210 * 0.7f);
+        sword_33_limit = (int)(230 * 0.7f);
+        sword_34_limit = (int)(250 * 0.7f);
+        sword_35_limit = (int)(270 * 0.7f);
+        sword_36_limit = (int)(290 * 0.7f);
+        sword_37_limit = (int)(320 * 0.7f);
+        sword_38_limit = (int)(350 * 0.7f);
+        sword_39_limit = (int)(380 * 0.7f);
+
+        sword_40_limit = (int)(420 * 0.7f);
+        sword_41_limit = (int)(460 * 0.7f);
+        sword_42_limit = (int)(500 * 0.7f);
+        sword_43_limit = (int)(550 * 0.7f);
+        sword_44_limit = (int)(600 * 0.7f);
+        sword_45_limit = (int)(650 * 0.7f);
+        sword_46_limit = (int)(700 * 0.7f);
+        sword_47_limit = (int)(750 * 0.7f);
+        sword_48_limit = (int)(800 * 0.7f);
+        sword_49_limit = (int)(850 * 0.7f);
+
+        sword_50_limit = (int)(900 * 0.7f);
+        sword_51_limit = (int)(1000 * 0.7f);
+        sword_52_limit = (int)(1100 * 0.7f);
+        sword_53_limit = (int)(1200 * 0.7f);
+        sword_54_limit = (int)(1300 * 0.7f);
+        sword_55_limit = (int)(1400 * 0.7f);
+        sword_56_limit = (int)(1500 * 0.7f);
+        sword_57_limit = (int)(1600 * 0.7f);
+        sword_58_limit = (int)(1700 * 0.7f);
+        sword_59_limit = (int)(1800 * 0.7f);
+
+        sword_60_limit = (int)(1900 * 0.7f);
+        sword_61_limit = (int)(2000 * 0.7f);
+        sword_62_limit = (int)(2200 * 0.7f);
     }
 
+    /// <summary>
+    /// Applies the owned dark-shop items from dark_shop_script.dark_item_get_string, the letters
+    /// saved as DARK_ITEM_GET_STRING (Start loads it; dark_item_buy adds the new letter before it
+    /// calls this). Every flag is set from the letters alone, so one that is not owned is cleared.
+    /// </summary>
     public void dark_item_set()
     {
+        string dark_get_string = dark_shop_script.dark_item_get_string;
+
+        //Baby Dragon, A soul in the sword, Fruit of the Elemental
+        if (dark_get_string.Contains("a")) { pet_3_level = 1; } else { pet_3_level = 0; }
+        if (dark_get_string.Contains("b")) { auto_sword_get = 1; } else { auto_sword_get = 0; }
+        if (dark_get_string.Contains("c")) { auto_stat_get = 1; } else { auto_stat_get = 0; }
+
+        //Stone of dimension
+        if (dark_get_string.Contains("i")) { sword_limit_set(); }
+
+        //Nero's accessories, Pudy's Helm, Shadow Cloak, Summoner's Book
+        if (dark_get_string.Contains("j")) { pet_2_up = 1; } else { pet_2_up = 0; }
+        if (dark_get_string.Contains("k")) { pet_1_up = 1; } else { pet_1_up = 0; }
+        dark_defence_item_bool = dark_get_string.Contains("l");
+        dark_summon_atk_bool = dark_get_string.Contains("m");
     }
 }

@@ -1652,6 +1652,11 @@ public class player_act : MonoBehaviour {
 			effect_manager_effect_script.lightning_effect_show ();
 			
 			damage_num_set_damage_num_script.damage_num_show ();
+			// Nero's accessories (dark item "j"): a second strike right after the first.
+			if(game_manager.pet_2_up == 1)
+			{
+				damage_num_set_damage_num_script.damage_num_show ();
+			}
 			
 			monster_kill_chk ();
 			
@@ -1728,7 +1733,7 @@ public class player_act : MonoBehaviour {
 	/// <summary>
 	/// Heals the same percentage the label shows, using the truncated value. For example, with
 	/// bonus 5, combo 100 and max HP 8000: (10 + 5 + 10)% of 8000 = 2000 HP. It is refused while
-	/// dead or while the 10 s cooldown label shows a number.
+	/// dead or while the 10 s cooldown label shows a number. Pudy's Helm adds 10 beyond the label.
 	/// </summary>
 	public void skill_heal ()
 	{
@@ -1744,6 +1749,11 @@ public class player_act : MonoBehaviour {
 			archive_script.heal_count++;
 			
 			heal_plus = 10 + game_manager.pet_heal_bonus;
+			// Pudy's Helm (dark item "k") heals 10% of max HP more.
+			if(game_manager.pet_1_up == 1)
+			{
+				heal_plus = heal_plus + 10;
+			}
 
 			heal_plus = heal_plus + (int)(heal_combo_count * 0.1f);
 			
