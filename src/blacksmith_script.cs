@@ -1,28 +1,212 @@
 using UnityEngine;
+using UnityEngine.UI;
 
+/// <summary>
+/// The blacksmith makes the swords the chests give. gold_get_script sets such a sword to level -1
+/// (waiting for the blacksmith), new_sword_get_num to its number and new_sword_get_bool; the
+/// blacksmith makes the lowest-numbered waiting sword, and when game_manager's making countdown
+/// ends, blacksmith_make_end turns it into a level 1 sword the hero owns.
+/// </summary>
 public class blacksmith_script : MonoBehaviour
 {
+	/// <summary>The sword last given by a chest or made here; 0 for none.</summary>
 	public static int new_sword_get_num;
+	/// <summary>A sword the player has not yet seen at the blacksmith or in the weapon popup.</summary>
 	public static bool new_sword_get_bool;
+	/// <summary>
+	/// A sword was made during auto play, so its end popup was not shown; the auto play mark stands
+	/// for it until it is seen (home_ui_script.btn_sword_click_auto clears it) or the blacksmith is
+	/// opened, which shows the end popup then.
+	/// </summary>
 	public static bool black_make_end_use_autoplay_bool;
 
+	public home_ui_script bg_home_ui_script;
+	public text_script text_manager_text_script;
+
+	//제작 팝업
+	public Text make_sword_name_Text;
+	public GameObject make_btn_set_obj;
+	//제작 완료 팝업
+	public GameObject make_end_pop_obj;
+	public Text make_end_name_Text;
+
+	/// <summary>The lowest-numbered sword at level -1, or 0 when none waits.</summary>
+	int make_wait_sword_num()
+	{
+		int[] sword_level = sword_script.sword_level_all();
+		for (int i = 1; i < sword_level.Length; i++)
+		{
+			if (sword_level[i] == -1)
+			{
+				return i;
+			}
+		}
+		return 0;
+	}
+
+	/// <summary>
+	/// Opening the blacksmith: the new sword is seen, the waiting sword's name is shown and the
+	/// make buttons only while one waits and none is being made.
+	/// </summary>
 	public void blacksmith_first_set()
 	{
+		new_sword_get_bool = false;
+
+		int num = make_wait_sword_num();
+		if (num != 0)
+		{
+			text_manager_text_script.sword_make_name_chk(num);
+			make_sword_name_Text.text = text_script.sword_make_name_string;
+		}
+		else
+		{
+			make_sword_name_Text.text = string.Empty;
+		}
+		make_btn_set_obj.SetActive(num != 0 && game_manager.blacksmith_making_now == 0);
+
+		if (black_make_end_use_autoplay_bool)
+		{
+			black_make_end_use_autoplay_bool = false;
+			make_end_pop_obj.SetActive(true);
+		}
 	}
 
+	/// <summary>
+	/// The making countdown has ended: the waiting sword becomes level 1 and is saved, the making
+	/// flag is cleared and saved, and the count of made swords rises. Outside auto play the end
+	/// popup shows it; in auto play the auto play mark does.
+	/// </summary>
 	public void blacksmith_make_end()
 	{
+		game_manager.blacksmith_making_now = 0;
+		PlayerPrefs.SetInt("BLACKSMITH_MAKING_NOW", game_manager.blacksmith_making_now);
+
+		int num = make_wait_sword_num();
+		if (num != 0)
+		{
+			sword_made_set(num);
+			PlayerPrefs.SetInt("SWORD_" + num + "_LEVEL", 1);
+			new_sword_get_num = num;
+			new_sword_get_bool = true;
+			archive_script.blacksmith_make_count++;
+			sound_script.sound_singleton.blacksmith_play();
+
+			text_manager_text_script.sword_make_name_chk(num);
+			make_end_name_Text.text = text_script.sword_make_name_string;
+
+			if (game_manager.auto_play)
+			{
+				black_make_end_use_autoplay_bool = true;
+				bg_home_ui_script.auto_new_sword_show();
+			}
+			else
+			{
+				make_end_pop_obj.SetActive(true);
+			}
+		}
+
+		new_home_blacksmith_icon_chk();
 	}
 
+	/// <summary>
+	/// The end popup's way to the weapon popup: closes the end popup and the blacksmith popup and
+	/// marks the new sword as seen. The caller opens the weapon popup.
+	/// </summary>
 	public void btn_blacksmith_show_weapon_pop()
 	{
+		make_end_pop_obj.SetActive(false);
+		bg_home_ui_script.blacksmith_pop_obj.SetActive(false);
+		bg_home_ui_script.auto_new_sword_hide();
+		new_sword_get_bool = false;
 	}
 
+	/// <summary>
+	/// Closing the popups closes an open end popup too; its sword has then been seen.
+	/// </summary>
 	public void end_pop_close_chk()
 	{
+		if (make_end_pop_obj.activeSelf)
+		{
+			make_end_pop_obj.SetActive(false);
+			new_sword_get_bool = false;
+		}
 	}
 
+	/// <summary>
+	/// The home button's new mark shows for an unseen sword, or while a sword waits and the
+	/// blacksmith is free to make it.
+	/// </summary>
 	public void new_home_blacksmith_icon_chk()
 	{
+		bg_home_ui_script.new_blacksmith.SetActive(new_sword_get_bool || (make_wait_sword_num() != 0 && game_manager.blacksmith_making_now == 0));
+	}
+
+	void sword_made_set(int num)
+	{
+		switch (num)
+		{
+			case 1: game_manager.sword_1_level = 1; break;
+			case 2: game_manager.sword_2_level = 1; break;
+			case 3: game_manager.sword_3_level = 1; break;
+			case 4: game_manager.sword_4_level = 1; break;
+			case 5: game_manager.sword_5_level = 1; break;
+			case 6: game_manager.sword_6_level = 1; break;
+			case 7: game_manager.sword_7_level = 1; break;
+			case 8: game_manager.sword_8_level = 1; break;
+			case 9: game_manager.sword_9_level = 1; break;
+			case 10: game_manager.sword_10_level = 1; break;
+			case 11: game_manager.sword_11_level = 1; break;
+			case 12: game_manager.sword_12_level = 1; break;
+			case 13: game_manager.sword_13_level = 1; break;
+			case 14: game_manager.sword_14_level = 1; break;
+			case 15: game_manager.sword_15_level = 1; break;
+			case 16: game_manager.sword_16_level = 1; break;
+			case 17: game_manager.sword_17_level = 1; break;
+			case 18: game_manager.sword_18_level = 1; break;
+			case 19: game_manager.sword_19_level = 1; break;
+			case 20: game_manager.sword_20_level = 1; break;
+			case 21: game_manager.sword_21_level = 1; break;
+			case 22: game_manager.sword_22_level = 1; break;
+			case 23: game_manager.sword_23_level = 1; break;
+			case 24: game_manager.sword_24_level = 1; break;
+			case 25: game_manager.sword_25_level = 1; break;
+			case 26: game_manager.sword_26_level = 1; break;
+			case 27: game_manager.sword_27_level = 1; break;
+			case 28: game_manager.sword_28_level = 1; break;
+			case 29: game_manager.sword_29_level = 1; break;
+			case 30: game_manager.sword_30_level = 1; break;
+			case 31: game_manager.sword_31_level = 1; break;
+			case 32: game_manager.sword_32_level = 1; break;
+			case 33: game_manager.sword_33_level = 1; break;
+			case 34: game_manager.sword_34_level = 1; break;
+			case 35: game_manager.sword_35_level = 1; break;
+			case 36: game_manager.sword_36_level = 1; break;
+			case 37: game_manager.sword_37_level = 1; break;
+			case 38: game_manager.sword_38_level = 1; break;
+			case 39: game_manager.sword_39_level = 1; break;
+			case 40: game_manager.sword_40_level = 1; break;
+			case 41: game_manager.sword_41_level = 1; break;
+			case 42: game_manager.sword_42_level = 1; break;
+			case 43: game_manager.sword_43_level = 1; break;
+			case 44: game_manager.sword_44_level = 1; break;
+			case 45: game_manager.sword_45_level = 1; break;
+			case 46: game_manager.sword_46_level = 1; break;
+			case 47: game_manager.sword_47_level = 1; break;
+			case 48: game_manager.sword_48_level = 1; break;
+			case 49: game_manager.sword_49_level = 1; break;
+			case 50: game_manager.sword_50_level = 1; break;
+			case 51: game_manager.sword_51_level = 1; break;
+			case 52: game_manager.sword_52_level = 1; break;
+			case 53: game_manager.sword_53_level = 1; break;
+			case 54: game_manager.sword_54_level = 1; break;
+			case 55: game_manager.sword_55_level = 1; break;
+			case 56: game_manager.sword_56_level = 1; break;
+			case 57: game_manager.sword_57_level = 1; break;
+			case 58: game_manager.sword_58_level = 1; break;
+			case 59: game_manager.sword_59_level = 1; break;
+			case 60: game_manager.sword_60_level = 1; break;
+			case 61: game_manager.sword_61_level = 1; break;
+			case 62: game_manager.sword_62_level = 1; break;
+		}
 	}
 }
