@@ -30,6 +30,11 @@ public class blacksmith_script : MonoBehaviour
 	public GameObject make_end_pop_obj;
 	public Text make_end_name_Text;
 
+	void Start()
+	{
+		make_end_pop_obj.SetActive(false);
+	}
+
 	/// <summary>The lowest-numbered sword at level -1, or 0 when none waits.</summary>
 	int make_wait_sword_num()
 	{

@@ -30,6 +30,11 @@ public class shop_script : MonoBehaviour
 	public sprite_script shop_item_get_sprite_script;
 	public Text shop_item_get_Text;
 
+	void Start()
+	{
+		shop_item_get_pop_obj.SetActive(false);
+	}
+
 	/// <summary>
 	/// A bought set gives its items. Each item's buy button shows until it is bought, each set's
 	/// until it or one of its items is.

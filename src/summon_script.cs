@@ -75,6 +75,7 @@ public class summon_script : MonoBehaviour
 
 		get_summon_num = -1;
 		summon_show_pos = summon_show_Image.transform.position;
+		summon_show_Image.gameObject.SetActive(false);
 		summon_now_set();
 	}
 

@@ -16,7 +16,7 @@ public class sword_script : MonoBehaviour
 	public static int sword_get_total_int;
 	/// <summary>
 	/// Auto play swings a second: 2, plus 1 for every 100 agility (stat_cri) points, 2 for the
-	/// wind boots (artifact_shop_2) and 1 for Lilith's wings; at most 5. game_manager.auto_play_sec
+	/// wind boots (shop item 2) and 1 for Lilith's wings; at most 5. game_manager.auto_play_sec
 	/// is one second over it.
 	/// </summary>
 	public static int auto_play_hit;
@@ -98,6 +98,11 @@ public class sword_script : MonoBehaviour
 	public Text sword_60_Text;
 	public Text sword_61_Text;
 	public Text sword_62_Text;
+
+	void Start()
+	{
+		new_sword.SetActive(false);
+	}
 
 	/// <summary>
 	/// The swords' levels by number, read from game_manager's sword_N_level fields.
@@ -184,21 +189,21 @@ public class sword_script : MonoBehaviour
 		game_manager.pet_heal_bonus = (game_manager.artifact_17_level + game_manager.artifact_19_level) * 1;
 		game_manager.pet_skill_bonus = (game_manager.artifact_18_level + game_manager.artifact_20_level) * 20;
 
-		// Shop items 5 to 8, with the caps their texts give: 2% ATK or HP a stage up to 1000%, 1% a
+		// Shop items 5 to 8, alone or in their sets (shop_script), with the caps their texts give: 2% ATK or HP a stage up to 1000%, 1% a
 		// level up to 2000%.
-		if (game_manager.artifact_shop_5 == 1)
+		if (game_manager.artifact_shop_5 == 1 || game_manager.artifact_shop_set_2 == 1)
 		{
 			game_manager.damage_bonus += System.Math.Min(game_manager.stage_num * 2, 1000);
 		}
-		if (game_manager.artifact_shop_6 == 1)
+		if (game_manager.artifact_shop_6 == 1 || game_manager.artifact_shop_set_2 == 1)
 		{
 			game_manager.hp_bonus += System.Math.Min(game_manager.stage_num * 2, 1000);
 		}
-		if (game_manager.artifact_shop_7 == 1)
+		if (game_manager.artifact_shop_7 == 1 || game_manager.artifact_shop_set_3 == 1)
 		{
 			game_manager.damage_bonus += System.Math.Min(game_manager.player_level, 2000);
 		}
-		if (game_manager.artifact_shop_8 == 1)
+		if (game_manager.artifact_shop_8 == 1 || game_manager.artifact_shop_set_3 == 1)
 		{
 			game_manager.hp_bonus += System.Math.Min(game_manager.player_level, 2000);
 		}
@@ -213,7 +218,7 @@ public class sword_script : MonoBehaviour
 
 		//오토 속도
 		auto_play_hit = 2 + game_manager.stat_cri / 100;
-		if (game_manager.artifact_shop_2 == 1)
+		if (game_manager.artifact_shop_2 == 1 || game_manager.artifact_shop_set_1 == 1)
 		{
 			auto_play_hit += 2;
 		}

@@ -48,6 +48,7 @@ public class treasure_script : MonoBehaviour
 	void Awake()
 	{
 		treasure_save_string = PlayerPrefs.GetString("TREASURE_SAVE_STRING").PadRight(24, '0');
+		treasure_new_icon_obj.SetActive(false);
 	}
 
 	/// <summary>
