@@ -72,6 +72,7 @@ public class blacksmith_script : MonoBehaviour
 		if (black_make_end_use_autoplay_bool)
 		{
 			black_make_end_use_autoplay_bool = false;
+			bg_home_ui_script.auto_new_sword_hide();
 			make_end_pop_obj.SetActive(true);
 		}
 	}

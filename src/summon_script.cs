@@ -25,7 +25,7 @@ public class summon_script : MonoBehaviour
 	const string summon_letter = "abcdefghijklmno";
 
 	public text_script text_manager_text_script;
-	public GameObject player_obj;
+	public player_act player_spine_player_act;
 
 	//소환 팝업
 	public Text summon_now_name_Text;
@@ -177,7 +177,7 @@ public class summon_script : MonoBehaviour
 		if (game_manager.summon_now_string != string.Empty && num >= 0)
 		{
 			summon_show_Image.sprite = summon_show_sprite_script.sprite_img[num];
-			summon_show_Image.transform.position = new Vector3(player_obj.transform.position.x + 150f, 305f, -9f);
+			summon_show_Image.transform.position = new Vector3(player_spine_player_act.transform.position.x + 150f, 305f, -9f);
 			summon_show_Image.gameObject.SetActive(true);
 		}
 	}

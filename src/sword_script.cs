@@ -169,7 +169,8 @@ public class sword_script : MonoBehaviour
 	/// Rebuilds every bonus from the artifacts, the shop items, luck, agility and the worn armour.
 	/// The artifacts come in pairs laid out as 21/23 (friend attack) and 22/24 (friend speed) are,
 	/// which home_ui_script and player_act read directly: in each four, the first and third share
-	/// one bonus and the second and fourth the next, in the order of the state popup's lines.
+	/// one bonus and the second and fourth the next, in the order of the state popup's lines
+	/// (auto speed, defense and the two costs have other sources and are skipped).
 	/// </summary>
 	public void item_total_set()
 	{
@@ -189,8 +190,8 @@ public class sword_script : MonoBehaviour
 		game_manager.pet_heal_bonus = (game_manager.artifact_17_level + game_manager.artifact_19_level) * 1;
 		game_manager.pet_skill_bonus = (game_manager.artifact_18_level + game_manager.artifact_20_level) * 20;
 
-		// Shop items 5 to 8, alone or in their sets (shop_script), with the caps their texts give: 2% ATK or HP a stage up to 1000%, 1% a
-		// level up to 2000%.
+		// Shop items 5 to 8, alone or in their sets (shop_script), with the caps their texts give:
+		// 2% ATK or HP a stage up to 1000%, 1% a level up to 2000%.
 		if (game_manager.artifact_shop_5 == 1 || game_manager.artifact_shop_set_2 == 1)
 		{
 			game_manager.damage_bonus += System.Math.Min(game_manager.stage_num * 2, 1000);

@@ -267,6 +267,7 @@ public class equipment_tests
 		var game = helpers.start_play(forge);
 		var blacksmith = scenes.find<blacksmith_script>();
 		var home = scenes.find<home_ui_script>();
+		home.new_blacksmith.SetActive(false);
 		game.command("3");
 		Assert.Equal(1, game_manager.sword_4_level);
 		Assert.Equal(1, PlayerPrefs.GetInt("SWORD_4_LEVEL"));
@@ -285,6 +286,7 @@ public class equipment_tests
 		// Sword 7 still waits and the blacksmith is free.
 		Assert.True(home.new_blacksmith.activeSelf);
 
+		blacksmith.make_btn_set_obj.SetActive(false);
 		idle();
 		game.command("click home_ui_script.btn_blacksmith_click");
 		game.command("1.5");
@@ -298,23 +300,26 @@ public class equipment_tests
 		var game = helpers.start_play(forge);
 		var blacksmith = scenes.find<blacksmith_script>();
 		var home = scenes.find<home_ui_script>();
+		home.new_auto_sword.SetActive(false);
 		game_manager.auto_play = true;
 		game.command("3");
 		Assert.True(blacksmith_script.black_make_end_use_autoplay_bool);
 		Assert.False(blacksmith.make_end_pop_obj.activeSelf);
 		Assert.True(home.new_auto_sword.activeSelf);
 
-		// Opening the blacksmith later shows the end popup it missed.
+		// Opening the blacksmith shows the end popup that was missed.
 		blacksmith.blacksmith_first_set();
 		Assert.True(blacksmith.make_end_pop_obj.activeSelf);
 		Assert.False(blacksmith_script.black_make_end_use_autoplay_bool);
+		Assert.False(home.new_auto_sword.activeSelf);
 
-		// The end popup's way to the weapons closes it and the blacksmith.
+		// The way to the weapons closes the end popup and the blacksmith.
 		home.blacksmith_pop_obj.SetActive(true);
-		blacksmith.btn_blacksmith_show_weapon_pop();
+		game.command("click home_ui_script.btn_sword_click_auto");
 		Assert.False(blacksmith.make_end_pop_obj.activeSelf);
 		Assert.False(home.blacksmith_pop_obj.activeSelf);
-		Assert.False(home.new_auto_sword.activeSelf);
+		Assert.Equal("weapon", home_ui_script.pop_open_name);
+		Assert.Equal("Lv.1/9", scenes.find<sword_script>().sword_4_Text.text);
 	}
 
 	[Fact]
