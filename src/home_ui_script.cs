@@ -1339,6 +1339,7 @@ public class home_ui_script : MonoBehaviour {
         //스탯 저장
         PlayerPrefs.SetInt("STAT_TOTAL", game_manager.stat_total);
         PlayerPrefs.SetInt("STAT_HP", game_manager.stat_hp);
+        PlayerPrefs.SetInt("STAT_ATK", game_manager.stat_atk);
         PlayerPrefs.SetInt("STAT_CRI", game_manager.stat_cri);
         PlayerPrefs.SetInt("STAT_LUCKY", game_manager.stat_lucky);
 

@@ -72,6 +72,7 @@ public class equipment_tests
 		Assert.Equal(700, battle_ui_script.hp_player_now);
 		game.command("click home_ui_script.stat_atk_click");
 		Assert.Equal(168, game_manager.damage_total);
+		Assert.Equal(3, PlayerPrefs.GetInt("STAT_ATK"));
 		game.command("click home_ui_script.stat_cri_click");
 		Assert.Equal(3, sword_script.auto_play_hit);
 		Assert.Equal(1f / 3, game_manager.auto_play_sec);
