@@ -15,9 +15,15 @@ public class summon_script : MonoBehaviour
 	/// none is waiting to be called.
 	/// </summary>
 	public static int get_summon_num;
-	/// <summary>Percent of damage_total a summon hit does: 100 a level, doubled by the Summoner's Book.</summary>
+	/// <summary>
+	/// Percent of damage_total a summon hit does: 100 a level, doubled by the Summoner's Book
+	/// (game_manager.dark_summon_atk_bool).
+	/// </summary>
 	public static int summon_atk;
-	/// <summary>Swings that call the summon: 30 less its level, so 20 at level 10, the least combo player_act summons at.</summary>
+	/// <summary>
+	/// Swings that call the summon: 30 less its level, so 20 at level 10, the least combo
+	/// player_act summons at.
+	/// </summary>
 	public static int summon_show_combo;
 	/// <summary>Seconds between the summon's attacks.</summary>
 	public static float summon_speed;
