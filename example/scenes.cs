@@ -12,9 +12,18 @@ public static class scenes
 	/// <summary>The play scene, by the name title_script and game_manager load it.</summary>
 	public const string play = "corin_play";
 	/// <summary>Blank sprites a picture set holds: one more than the highest index the scripts use.</summary>
-	public const int sprite_count = 16;
+	public const int sprite_count = 63;
 
 	static readonly Dictionary<Type, MonoBehaviour> instances = new Dictionary<Type, MonoBehaviour>();
+	/// <summary>The scene's objects by name: fields of the same name are one object of the scene.</summary>
+	static readonly Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
+
+	/// <summary>Fields that the scripts name differently but that hold one object of the scene.</summary>
+	static readonly Dictionary<string, string> same_object = new Dictionary<string, string>
+	{
+		// The hero's skeleton: player_act animates it, home_ui_script waits for it to stand idle.
+		{ "player_skelton_ani", "skeleton_ani" },
+	};
 
 	/// <summary>The scene's one instance of a game class.</summary>
 	public static T find<T>() where T : MonoBehaviour
@@ -25,6 +34,7 @@ public static class scenes
 	public static void build(string name)
 	{
 		instances.Clear();
+		named.Clear();
 		var classes = new List<Type>();
 		if (name == title) classes.Add(typeof(title_script));
 		else if (name == play)
@@ -44,22 +54,34 @@ public static class scenes
 			if (field.GetValue(behaviour) != null) continue;
 			var type = field.FieldType;
 			if (type == typeof(sprite_script))
-				field.SetValue(behaviour, new_sprite_script(field.Name));
+				field.SetValue(behaviour, sprite_holder(scene_object(field.Name)));
 			else if (instances.ContainsKey(type))
 				field.SetValue(behaviour, instances[type]);
 			else if (type == typeof(GameObject))
-				field.SetValue(behaviour, new GameObject(field.Name));
+				field.SetValue(behaviour, scene_object(field.Name));
 			else if (type == typeof(Sprite[]))
 				field.SetValue(behaviour, blank_sprites(field.Name));
 			else if (type.IsSubclassOf(typeof(Component)))
-				field.SetValue(behaviour, new GameObject(field.Name).AddComponent(type));
+				// GetComponent adds the engine component when the object lacks it.
+				field.SetValue(behaviour, typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(type).Invoke(scene_object(field.Name), null));
 		}
 	}
 
-	static sprite_script new_sprite_script(string name)
+	static GameObject scene_object(string field_name)
 	{
-		var holder = new GameObject(name).AddComponent<sprite_script>();
-		holder.sprite_img = blank_sprites(name);
+		string name;
+		if (!same_object.TryGetValue(field_name, out name)) name = field_name;
+		GameObject obj;
+		if (!named.TryGetValue(name, out obj)) named[name] = obj = new GameObject(name);
+		return obj;
+	}
+
+	static sprite_script sprite_holder(GameObject obj)
+	{
+		var holder = obj.GetComponent<sprite_script>();
+		if (holder != null) return holder;
+		holder = obj.AddComponent<sprite_script>();
+		holder.sprite_img = blank_sprites(obj.name);
 		return holder;
 	}
 

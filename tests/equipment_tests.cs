@@ -21,12 +21,6 @@ public class equipment_tests
 		return Path.Combine(Path.GetTempPath(), "corin_test_" + Guid.NewGuid().ToString("N") + ".json");
 	}
 
-	/// <summary>The hero stands idle at home, as the home buttons ask before they walk to a building.</summary>
-	static void idle()
-	{
-		scenes.find<home_ui_script>().player_skelton_ani.AnimationName = "idle";
-	}
-
 	/// <summary>Level 5, strength 2, vitality 1, sword 1 at level 3 in hand, artifact 2 at level 1.</summary>
 	static void hero()
 	{
@@ -113,7 +107,6 @@ public class equipment_tests
 			PlayerPrefs.SetInt("SWORD_9_LEVEL", 4);
 			PlayerPrefs.SetString("GOLD_TOTAL", "400");
 		});
-		idle();
 		game.command("click home_ui_script.btn_sword_click");
 		var sword = scenes.find<sword_script>();
 		Assert.Equal("weapon", home_ui_script.pop_open_name);
@@ -202,7 +195,6 @@ public class equipment_tests
 		});
 		// Artifact 1 at level 2: HP +40%.
 		Assert.Equal(840, game_manager.player_max_hp);
-		idle();
 		game.command("click home_ui_script.btn_artifact_click");
 		game.command("1.5");
 		var treasure = scenes.find<treasure_script>();
@@ -233,7 +225,6 @@ public class equipment_tests
 		});
 		var archive = scenes.find<archive_script>();
 		Assert.Equal(12, archive_script.monster_kill_count);
-		idle();
 		game.command("click home_ui_script.btn_achieve_click");
 		game.command("1.5");
 		Assert.Equal("5/10", archive.archive_2_Text.text);
@@ -288,7 +279,6 @@ public class equipment_tests
 		Assert.True(home.new_blacksmith.activeSelf);
 
 		blacksmith.make_btn_set_obj.SetActive(false);
-		idle();
 		game.command("click home_ui_script.btn_blacksmith_click");
 		game.command("1.5");
 		Assert.Equal("blacksmith", home_ui_script.pop_open_name);
@@ -314,8 +304,9 @@ public class equipment_tests
 		Assert.False(blacksmith_script.black_make_end_use_autoplay_bool);
 		Assert.False(home.new_auto_sword.activeSelf);
 
-		// The way to the weapons closes the end popup and the blacksmith.
+		// The way to the weapons, open while the hero fights, closes the end popup and the blacksmith.
 		home.blacksmith_pop_obj.SetActive(true);
+		home.player_skelton_ani.AnimationName = "attack_1";
 		game.command("click home_ui_script.btn_sword_click_auto");
 		Assert.False(blacksmith.make_end_pop_obj.activeSelf);
 		Assert.False(home.blacksmith_pop_obj.activeSelf);
