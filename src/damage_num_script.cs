@@ -514,6 +514,10 @@ public class damage_num_script : MonoBehaviour
 			// Normal hits span 0.8x to 1.21x damage_total. Example: 1000 rolls 800..1210.
 			damage_ran = (long)Random.Range (game_manager.damage_total  * 0.8f, game_manager.damage_total  * 1.21f);   
 		}
+		// The Devil's Belt (dark item "o"): the hero's hit grows 1% a combo.
+		if (dark_shop_script.dark_item_get_string.Contains ("o")) {
+			damage_ran += damage_ran * game_manager.combo_count / 100;
+		}
 		//SKILL ATTACK SET
 		if (player_act.skill_attack_bool) {
 			color_G = 0.59f;

@@ -2765,5 +2765,10 @@ public class game_manager : MonoBehaviour {
         if (dark_get_string.Contains("k")) { pet_1_up = 1; } else { pet_1_up = 0; }
         dark_defence_item_bool = dark_get_string.Contains("l");
         dark_summon_atk_bool = dark_get_string.Contains("m");
+
+        //The ATK, HP, defence and gold items count in item_total_set.
+        sword_manager_sword_script.item_total_set();
+        sword_manager_sword_script.damage_total_set();
+        sword_manager_sword_script.player_hp_total_set();
     }
 }

@@ -217,6 +217,16 @@ public class sword_script : MonoBehaviour
 		game_manager.defense_bonus = game_manager.armor_now_num;
 		game_manager.upgrade_bonus = game_manager.armor_now_num;
 
+		// Dark-shop items (game_manager.dark_item_set): Ring of Darkness, Phoenix feather, Shield of
+		// Transcendence, Dragon's Claw, A pocket of darkness and the Devil's Belt.
+		string dark_get_string = dark_shop_script.dark_item_get_string;
+		if (dark_get_string.Contains("d")) { game_manager.damage_bonus += 2000; }
+		if (dark_get_string.Contains("e")) { game_manager.hp_bonus += 2000; }
+		if (dark_get_string.Contains("f")) { game_manager.hp_bonus += 1500; game_manager.defense_bonus += 20; }
+		if (dark_get_string.Contains("g")) { game_manager.damage_bonus += 1500; game_manager.cri_damage_bonus += 300; }
+		if (dark_get_string.Contains("h")) { game_manager.gold_bonus += 2000; }
+		if (dark_get_string.Contains("o")) { game_manager.damage_bonus += 1000; }
+
 		//오토 속도
 		auto_play_hit = 2 + game_manager.stat_cri / 100;
 		if (game_manager.artifact_shop_2 == 1 || game_manager.artifact_shop_set_1 == 1)

@@ -205,6 +205,34 @@ public class dark_shop_tests
 	}
 
 	[Fact]
+	public void the_atk_hp_and_gold_items_count_in_the_totals()
+	{
+		// From stage 500 with all but the Ring of Darkness owned: the Claw and the Belt give
+		// ATK +2500%, the Feather and the Shield HP +3500%, the Shield defence +20%.
+		var game = start_shop("abcefghijklmno", 100000, 500);
+		Assert.Equal(2500f, game_manager.damage_bonus);
+		Assert.Equal(3500f, game_manager.hp_bonus);
+		Assert.Equal(20, game_manager.defense_bonus);
+		Assert.Equal(300, game_manager.cri_damage_bonus);
+		Assert.Equal(2000, game_manager.gold_bonus);
+		long before = game_manager.damage_total;
+
+		// The ring, the one left, counts as soon as it is bought.
+		roll(game, 1);
+		game.command("click dark_shop_script.dark_buy 4");
+		game.command("click dark_shop_script.dark_item_buy");
+		Assert.Equal(4500f, game_manager.damage_bonus);
+		Assert.Equal(before / 26 * 46, game_manager.damage_total);
+
+		// The Devil's Belt: at combo 100 the hero's hit (0.8 to 1.21 ATK without a critical) doubles.
+		game_manager.cri_rate = -1;
+		game_manager.combo_count = 100;
+		battle_ui_script.hp_monster_now = 100000000;
+		scenes.find<damage_num_script>().damage_num_show();
+		Assert.InRange(100000000 - battle_ui_script.hp_monster_now, game_manager.damage_total * 1.6, game_manager.damage_total * 2.42);
+	}
+
+	[Fact]
 	public void deleting_the_save_takes_the_items_away()
 	{
 		var game = start_shop("abcijklm");
