@@ -299,7 +299,12 @@ public class sword_script : MonoBehaviour
 
 		for (int i = 0; i < sword_text.Length; i++)
 		{
-			if (sword_level[i] > 0)
+			if (sword_level[i] > 0 && game_manager.player_level < sword_limit[i])
+			{
+				// A sword's limit is also the level the hero needs to wear it.
+				sword_text[i].text = text_manager_text_script.use_lv_no + sword_limit[i];
+			}
+			else if (sword_level[i] > 0)
 			{
 				sword_text[i].text = "Lv." + sword_level[i] + "/" + sword_limit[i];
 			}

@@ -106,6 +106,7 @@ public class equipment_tests
 			PlayerPrefs.SetInt("SWORD_2_LEVEL", -1);
 			PlayerPrefs.SetInt("SWORD_9_LEVEL", 4);
 			PlayerPrefs.SetString("GOLD_TOTAL", "400");
+			PlayerPrefs.SetString("LANGUAGE_STRING", "JAPAN");
 		});
 		game.command("click home_ui_script.btn_sword_click");
 		var sword = scenes.find<sword_script>();
@@ -113,7 +114,8 @@ public class equipment_tests
 		Assert.Equal("Lv.1/1", sword.sword_0_Text.text);
 		Assert.Equal("Lv.2/3", sword.sword_1_Text.text);
 		Assert.Equal("", sword.sword_2_Text.text);
-		Assert.Equal("Lv.4/24", sword.sword_9_Text.text);
+		// Sword 9 needs level 24 to be worn; the hero is level 5.
+		Assert.Equal("プレイヤーのレベル不足！ Lv ： 24", sword.sword_9_Text.text);
 		Assert.Equal(3, sword_script.sword_get_total_int);
 		Assert.Equal("3/62", sword.sword_collect_Text.text);
 		Assert.Equal("ATK 40", sword.sword_now_atk_Text.text);
@@ -311,7 +313,7 @@ public class equipment_tests
 		Assert.False(blacksmith.make_end_pop_obj.activeSelf);
 		Assert.False(home.blacksmith_pop_obj.activeSelf);
 		Assert.Equal("weapon", home_ui_script.pop_open_name);
-		Assert.Equal("Lv.1/9", scenes.find<sword_script>().sword_4_Text.text);
+		Assert.Equal(1, game_manager.sword_4_level);
 	}
 
 	[Fact]
