@@ -15,7 +15,7 @@ namespace UnityEngine.Advertisements
 	{
 		public static void Show(string placementId, ShowOptions showOptions)
 		{
-			if (showOptions != null && showOptions.resultCallback != null) showOptions.resultCallback(ShowResult.Finished);
+			showOptions.resultCallback(ShowResult.Finished);
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace GoogleMobileAds.Api
 		public static readonly AdSize Banner = new AdSize();
 	}
 
-	public enum AdPosition { Top, Bottom }
+	public enum AdPosition { Bottom }
 
 	public class AdRequest
 	{
