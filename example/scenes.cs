@@ -31,6 +31,9 @@ public static class scenes
 	{
 		// The hero's skeleton: player_act animates it, home_ui_script waits for it to stand idle.
 		{ "player_skelton_ani", "skeleton_ani" },
+		// Each speech bubble's typewriter sits on the bubble's Text.
+		{ "left_TW_MultiStrings_All", "event_text_left" },
+		{ "right_TW_MultiStrings_All", "event_text_right" },
 	};
 
 	/// <summary>The scene's one instance of a game class.</summary>

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
 
 public partial class event_script : MonoBehaviour
 {
@@ -245,6 +246,8 @@ public partial class event_script : MonoBehaviour
 
         if (text_script.language_string == "KOREA")
             event_text_right.text = "크윽..!!  ";
+        if (text_script.language_string == "ENGLISH")
+            event_text_right.text = "Ahh...!!!  ";
         if (text_script.language_string == "JAPAN")
             event_text_right.text = "あああ!!  ";
 		if (text_script.language_string == "RUSIA")
@@ -451,27 +454,27 @@ public partial class event_script : MonoBehaviour
 
         if (text_script.language_string == "KOREA")
             event_text_left.text = "소중한 것을 지키고자 하는\n의지가 있을때 가능한 것입니다!  ";
-        if (text_script.language_string == "ENGLISH")
-            event_text_left.text = "守ろうとする意志が\nあるとき可能となる！  ";
         if (text_script.language_string == "JAPAN")
+            event_text_left.text = "守ろうとする意志が\nあるとき可能となる！  ";
+        if (text_script.language_string == "RUSIA")
             event_text_left.text = "Это возможно, когда есть желание защитить!  ";
-    	if (text_script.language_string == "RUSIA")
+    	if (text_script.language_string == "TAIWAN")
 			event_text_left.text = "當有意願保護時，\n這是可能的！  ";       
-		if (text_script.language_string == "TAIWAN")
+		if (text_script.language_string == "CHINA")
 			event_text_left.text = "当有意愿保护时，\n这是可能的！  ";        
-        if (text_script.language_string == "CHINA")
-            event_text_left.text = "Jest to możliwe, gdy istnieje wola ochrony!  ";
         if (text_script.language_string == "POLAND")
-            event_text_left.text = "È possibile quando c'è una volontà da proteggere!  ";
+            event_text_left.text = "Jest to możliwe, gdy istnieje wola ochrony!  ";
         if (text_script.language_string == "ITALY")
-            event_text_left.text = "C'est possible quand il y a une volonté de protéger!  ";
+            event_text_left.text = "È possibile quando c'è una volontà da proteggere!  ";
         if (text_script.language_string == "FRANCE")
+            event_text_left.text = "C'est possible quand il y a une volonté de protéger!  ";
+        if (text_script.language_string == "GERMANY")
 			event_text_left.text = "Wenn es einen Schutzwillen gibt, ist eine echte starke Macht möglich!  ";
-		if (text_script.language_string == "GERMANY")
-			event_text_left.text = "Quando há vontade de proteger, a força real torna-se possível!  ";
 		if (text_script.language_string == "PORTUGAL")
-			event_text_left.text = "Bila ada kemauan untuk melindungi, kekuatan sejati menjadi mungkin!  ";
+			event_text_left.text = "Quando há vontade de proteger, a força real torna-se possível!  ";
 		if (text_script.language_string == "INDONESIA")
+			event_text_left.text = "Bila ada kemauan untuk melindungi, kekuatan sejati menjadi mungkin!  ";
+		if (text_script.language_string == "SPAIN")
 			event_text_left.text = "¡Cuando hay una voluntad de proteger, la fuerza real se vuelve posible!  ";
 		if (text_script.language_string == "SPAIN")
 			event_text_left.text = "Cuando hay una voluntad de proteger lo precioso, ¡la verdadera fuerza se hace posible! ";
@@ -731,6 +734,9 @@ public partial class event_script : MonoBehaviour
 
     }
 
+    /// <summary>
+    /// Set when a scene sends the summon away; next_stage_corou brings it back and clears it.
+    /// </summary>
     public static bool event_sommon_hide_bool;
 
     public Text event_text_left;
@@ -746,51 +752,310 @@ public partial class event_script : MonoBehaviour
     public player_act player_spine_player_act;
     public TW_MultiStrings_All left_TW_MultiStrings_All;
     public TW_MultiStrings_All right_TW_MultiStrings_All;
+    public GameObject event_next_btn_obj;
+    public GameObject big_attack_info_obj;
+    public GameObject all_black_bg_obj;
+    public Image all_black_bg_Image;
 
+    /// <summary>
+    /// The pause before a line's "next" button opens, and the longer one before a first line
+    /// speaks. At two characters a frame the typewriter shows 60 characters in half a second.
+    /// </summary>
     WaitForSeconds wait_talk_delay;
     WaitForSeconds wait_talk_delay_2;
 
+    /// <summary>
+    /// The scene now running: its stage, the line on screen and the scene's last line.
+    /// </summary>
+    int event_stage_num;
+    int event_num;
+    int event_last_num;
+
+    void Start()
+    {
+        wait_talk_delay = new WaitForSeconds(0.5f);
+        wait_talk_delay_2 = new WaitForSeconds(1f);
+
+        // The bubbles, the event popup and the intro's panels are shown only while they are used.
+        event_pop_left.SetActive(false);
+        event_pop_right.SetActive(false);
+        event_next_btn_obj.SetActive(false);
+        big_attack_info_obj.SetActive(false);
+        all_black_bg_obj.SetActive(false);
+        player_spine_player_act.event_pop_obj.SetActive(false);
+    }
+
+    /// <summary>
+    /// Called at the end of every stage clear. A stage whose scene has not been seen yet
+    /// (event_ok_count below the stage) plays it; any other stage is recorded and goes straight
+    /// on to the next one.
+    /// </summary>
     public void event_chk()
     {
+        if (game_manager.stage_num == 399 && game_manager.event_ok_count < 399)
+        {
+            event_start(9, 11);
+        }
+        else if (game_manager.stage_num == 400 && game_manager.event_ok_count < 400)
+        {
+            event_start(1, 12);
+        }
+        else
+        {
+            event_ok_set();
+            player_spine_player_act.next_stage_corou_start();
+        }
     }
 
+    /// <summary>
+    /// Opens the event popup, stops the party and sends any summon away (an open event popup makes
+    /// summon_hide dismiss it at once), then plays the first line.
+    /// </summary>
+    void event_start(int first_num, int last_num)
+    {
+        event_stage_num = game_manager.stage_num;
+        event_num = first_num;
+        event_last_num = last_num;
+
+        player_spine_player_act.all_idle();
+        player_act.player_go_right_bool = false;
+        player_spine_player_act.event_pop_obj.SetActive(true);
+
+        if (game_manager.summon_active_bool)
+        {
+            event_sommon_hide_bool = true;
+            player_spine_player_act.summon_hide();
+        }
+
+        event_line_start();
+    }
+
+    void event_line_start()
+    {
+        if (event_stage_num == 399)
+        {
+            if (event_num == 9) StartCoroutine(stage_399_ares_event_9());
+            if (event_num == 10) StartCoroutine(stage_399_ares_event_10());
+            if (event_num == 11) StartCoroutine(stage_399_ares_event_11());
+        }
+        else
+        {
+            if (event_num == 1) StartCoroutine(stage_400_ares_event_1());
+            if (event_num == 2) StartCoroutine(stage_400_ares_event_2());
+            if (event_num == 3) StartCoroutine(stage_400_ares_event_3());
+            if (event_num == 4) StartCoroutine(stage_400_ares_event_4());
+            if (event_num == 5) StartCoroutine(stage_400_ares_event_5());
+            if (event_num == 6) StartCoroutine(stage_400_ares_event_6());
+            if (event_num == 7) StartCoroutine(stage_400_ares_event_7());
+            if (event_num == 8) StartCoroutine(stage_400_ares_event_8());
+            if (event_num == 9) StartCoroutine(stage_400_ares_event_9());
+            if (event_num == 10) StartCoroutine(stage_400_ares_event_10());
+            if (event_num == 11) StartCoroutine(stage_400_ares_event_11());
+            if (event_num == 12) StartCoroutine(stage_400_ares_event_12());
+        }
+    }
+
+    /// <summary>
+    /// The "next" button. It can only be pressed while it is shown, that is once a line has had
+    /// its delay. After the scene's last line the bubbles close, the stage is recorded and the
+    /// party goes on to the next stage.
+    /// </summary>
+    public void event_next_btn_click()
+    {
+        if (event_next_btn_obj.activeSelf == false)
+        {
+            return;
+        }
+        event_next_btn_obj.SetActive(false);
+
+        event_num++;
+        if (event_num <= event_last_num)
+        {
+            event_line_start();
+        }
+        else
+        {
+            event_pop_left.SetActive(false);
+            event_pop_right.SetActive(false);
+            player_spine_player_act.event_pop_obj.SetActive(false);
+
+            event_ok_set();
+            player_spine_player_act.next_stage_corou_start();
+        }
+    }
+
+    /// <summary>
+    /// Records the cleared stage. Only a higher stage counts, so stages played again after a
+    /// revival do not lower it. game_save does not write this key, so it is saved here.
+    /// </summary>
+    void event_ok_set()
+    {
+        if (game_manager.event_ok_count < game_manager.stage_num)
+        {
+            game_manager.event_ok_count = game_manager.stage_num;
+            PlayerPrefs.SetInt("EVENT_OK_COUNT", game_manager.event_ok_count);
+        }
+    }
+
+    /// <summary>
+    /// Intro step 1: the level-4159 hero charges the king of stage 500. The fever gauge fills and
+    /// the king's attack marker runs off its bar (battle_ui_script reads both flags while
+    /// intro_chk is below 2); battle_first then sets up the king and calls intro_2_start.
+    /// </summary>
     public void intro_1_start()
     {
+        game_manager.intro_chk = 1;
+
+        battle_ui_script.intro_fever_bar_plus = true;
+        battle_ui_script.intro_monster_damage_bar_minus = true;
+
+        player_spine_player_act.battle_start();
     }
 
+    /// <summary>
+    /// Intro step 2: the king's first move is his big attack. monster_script arms its prompt,
+    /// with no time limit in this step, and calls big_attack_info.
+    /// </summary>
     public void intro_2_start()
     {
+        game_manager.intro_chk = 2;
+        battle_ui_script.intro_fever_bar_plus = false;
+
+        monster_monster_script.monster_attack();
+        StartCoroutine(intro_2_corou());
     }
 
+    /// <summary>
+    /// Step 2 lasts until the prompt is over, countered or failed (boss_big_attack is cleared
+    /// after the result label). Step 3 holds the fight for a moment with everyone idle. Step 4
+    /// opens it again, and there the second hit the hero takes is fatal (battle_ui_script).
+    /// </summary>
+    IEnumerator intro_2_corou()
+    {
+        while (monster_script.boss_big_attack == false)
+        {
+            yield return null;
+        }
+        while (monster_script.boss_big_attack == true)
+        {
+            yield return null;
+        }
+        big_attack_info_obj.SetActive(false);
+
+        // A hero who fell during the prompt has already handed over to intro_3_player_die_start.
+        if (battle_ui_script.player_hp_percent <= 0)
+        {
+            yield break;
+        }
+
+        game_manager.intro_chk = 3;
+        game_manager.command_start = false;
+        player_spine_player_act.all_idle();
+
+        yield return wait_talk_delay_2;
+
+        game_manager.intro_chk = 4;
+        game_manager.command_start = true;
+    }
+
+    /// <summary>
+    /// The hero fell: the light takes him away (player_act hides him at its peak in step 4), then
+    /// the intro is over for good. INTRO_CHK 100 is saved, so game_save writes from now on, and the
+    /// play scene starts again as a new game: level 1, stage 1, at home.
+    /// </summary>
     public void intro_3_player_die_start()
     {
+        StartCoroutine(intro_3_player_die_corou());
     }
 
+    IEnumerator intro_3_player_die_corou()
+    {
+        player_spine_player_act.revival_light_start();
+
+        yield return wait_talk_delay_2;
+        yield return wait_talk_delay_2;
+
+        game_manager.intro_chk = 100;
+        PlayerPrefs.SetInt("INTRO_CHK", game_manager.intro_chk);
+
+        // Statics outlive the scene. The new scene's Start reads the level and the stage from the
+        // save, which holds neither yet, so both start at 1; these two are not read there.
+        home_ui_script.home_ui_close = false;
+        monster_script.boss_big_attack = false;
+
+        SceneManager.LoadSceneAsync("corin_play");
+    }
+
+    /// <summary>
+    /// The hero has just beaten a normal monster of a new stage so easily (monster_script's rush
+    /// check) that the stage has nothing to hold him: its boss comes in at once, in place of the
+    /// first monster. monster_set goes on to set up the boss.
+    /// </summary>
     public void stage_no_delay()
     {
+        monster_monster_script.monster_set_1_obj.SetActive(false);
+        monster_script.now_monster_num = 0;
+        game_manager.stage_sub_num = 5;
     }
 
+    /// <summary>
+    /// The intro's explanation of the big attack, called by monster_script as it arms the prompt.
+    /// The panel stays up over the darkened battle until the prompt is over (intro_2_corou).
+    /// </summary>
     public void big_attack_info()
     {
+        sound_script.sound_singleton.pop_open_play();
+        big_attack_info_obj.SetActive(true);
     }
 
+    /// <summary>
+    /// Night falls at once with a thunderclap while the revived hero is away, holds for two
+    /// seconds, then lifts in ten steps of 0.1 s before the light brings him back.
+    /// </summary>
     public void all_black_bg_hide_revival_void()
     {
+        StartCoroutine(all_black_bg_hide_revival_corou());
     }
 
+    IEnumerator all_black_bg_hide_revival_corou()
+    {
+        sound_script.sound_singleton.thunder_play();
+        all_black_bg_obj.SetActive(true);
+        all_black_bg_Image.color = new Color(1, 1, 1, 1);
+
+        yield return wait_talk_delay_2;
+        yield return wait_talk_delay_2;
+
+        for (int i = 9; i >= 0; i--)
+        {
+            yield return new WaitForSeconds(0.1f);
+            all_black_bg_Image.color = new Color(1, 1, 1, i * 0.1f);
+        }
+        all_black_bg_obj.SetActive(false);
+    }
+
+    /// <summary>
+    /// Opens the left bubble and closes the right one; the bubble stays where it was placed.
+    /// </summary>
     void pop_left_on()
     {
+        event_pop_left.SetActive(true);
+        event_pop_right.SetActive(false);
     }
 
     void pop_right_on()
     {
+        event_pop_right.SetActive(true);
+        event_pop_left.SetActive(false);
     }
 
     void pop_left_pos_x_center()
     {
+        event_pop_left.transform.localPosition = new Vector3(0, event_pop_left.transform.localPosition.y, event_pop_left.transform.localPosition.z);
     }
 
     void event_next_btn_open()
     {
+        event_next_btn_obj.SetActive(true);
     }
 }

@@ -166,6 +166,7 @@ public class npc_script : MonoBehaviour
         blacksmith_time_chk += Time.deltaTime;
         npc_cloth_time_chk += Time.deltaTime;
         soldier_1_time_chk += Time.deltaTime;
+        soldier_3_time_chk += Time.deltaTime;
         npc_shop_time_chk += Time.deltaTime;
 
         people_1_time_chk += Time.deltaTime;

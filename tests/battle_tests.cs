@@ -129,14 +129,14 @@ public class battle_tests
 		var game = battle(() =>
 		{
 			PlayerPrefs.SetInt("STAGE_SUB_NUM", 4);
-			PlayerPrefs.SetInt("STAT_ATK", 1000);
+			// No strength points: a hero who fells a normal monster in four hits meets the boss at once (event_script.stage_no_delay).
 			PlayerPrefs.SetInt("STAT_HP", 1000);
 		});
 		var drops = scenes.find<gold_get_script>();
 		long gold = game_manager.gold_total;
 		long exp = game_manager.player_now_exp;
 
-		game.command(tap(true));
+		tap_until(game, () => game_manager.stage_monster_kill == 1);
 		Assert.Equal(1, game_manager.stage_monster_kill);
 		Assert.True(game_manager.player_now_exp > exp);
 		game.command("1.5");
