@@ -776,13 +776,12 @@ public partial class event_script : MonoBehaviour
         wait_talk_delay = new WaitForSeconds(0.5f);
         wait_talk_delay_2 = new WaitForSeconds(1f);
 
-        // The bubbles, the event popup and the intro's panels are shown only while they are used.
+        // The bubbles, the "next" button and the intro's panels are shown only while they are used.
         event_pop_left.SetActive(false);
         event_pop_right.SetActive(false);
         event_next_btn_obj.SetActive(false);
         big_attack_info_obj.SetActive(false);
         all_black_bg_obj.SetActive(false);
-        player_spine_player_act.event_pop_obj.SetActive(false);
     }
 
     /// <summary>
@@ -996,6 +995,7 @@ public partial class event_script : MonoBehaviour
         monster_monster_script.monster_set_1_obj.SetActive(false);
         monster_script.now_monster_num = 0;
         game_manager.stage_sub_num = 5;
+        text_manager_text_script.stage_num_set();
     }
 
     /// <summary>

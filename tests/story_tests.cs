@@ -230,6 +230,7 @@ public class story_tests
 		Assert.Equal(5, game_manager.stage_sub_num);
 		Assert.True(monsters.boss_set_obj.activeSelf);
 		Assert.False(monsters.monster_set_1_obj.activeSelf);
+		Assert.Equal("30-5", scenes.find<text_script>().stage_text.text);
 
 		var story = scenes.find<event_script>();
 		story.all_black_bg_hide_revival_void();
