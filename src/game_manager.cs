@@ -2503,6 +2503,7 @@ public class game_manager : MonoBehaviour {
     public GameObject test_btn_set;
     public void test_btn_on_off()
     {
+        test_btn_set.SetActive(!test_btn_set.activeSelf);
     }
 
     public void event_reset()

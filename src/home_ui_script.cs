@@ -1000,7 +1000,7 @@ public class home_ui_script : MonoBehaviour {
             new_shop.SetActive(false);
         }
 
-        if (pop_open_name == "archive" && game_manager.event_ok_count >= 9)
+        if (pop_open_name == "archive" && game_manager.event_ok_count >= 10)
         {
             sound_script.sound_singleton.pop_open_play();
             archive_pop_obj.SetActive(true);
@@ -1339,6 +1339,7 @@ public class home_ui_script : MonoBehaviour {
         //스탯 저장
         PlayerPrefs.SetInt("STAT_TOTAL", game_manager.stat_total);
         PlayerPrefs.SetInt("STAT_HP", game_manager.stat_hp);
+        PlayerPrefs.SetInt("STAT_ATK", game_manager.stat_atk);
         PlayerPrefs.SetInt("STAT_CRI", game_manager.stat_cri);
         PlayerPrefs.SetInt("STAT_LUCKY", game_manager.stat_lucky);
 

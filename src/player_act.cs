@@ -819,6 +819,7 @@ public class player_act : MonoBehaviour {
 
 	public void player_ghost_enabled()
 	{
+		this_SkeletonGhost.ghostingEnabled = true;
 	}
 
 	/// <summary>

@@ -57,7 +57,7 @@ namespace UnityEngine
 		{
 			frame_count++;
 			Time.deltaTime = frame_seconds * Time.timeScale;
-			Time.time += Time.deltaTime;
+			Time.exact_time += Time.deltaTime;
 			Time.realtimeSinceStartup += frame_seconds;
 
 			// Awake for every new behaviour first, then Start, as when a scene loads.
@@ -81,7 +81,7 @@ namespace UnityEngine
 			{
 				if (coroutine.done) continue;
 				if (coroutine.waiting_for != null && !coroutine.waiting_for.done) continue;
-				if (coroutine.waiting_for == null && Time.time < coroutine.resume_time) continue;
+				if (coroutine.waiting_for == null && Time.exact_time < coroutine.resume_time) continue;
 				step(coroutine);
 			}
 			coroutines.RemoveAll(c => c.done);
@@ -147,14 +147,14 @@ namespace UnityEngine
 			}
 			var yielded = coroutine.routine.Current;
 			if (yielded is WaitForSeconds)
-				coroutine.resume_time = Time.time + ((WaitForSeconds)yielded).seconds;
+				coroutine.resume_time = Time.exact_time + ((WaitForSeconds)yielded).seconds;
 			else if (yielded is Coroutine)
 				coroutine.waiting_for = (Coroutine)yielded;
 			else if (yielded is IEnumerator)
 				coroutine.waiting_for = start_coroutine(coroutine.owner, (IEnumerator)yielded);
 			else
 				// null or anything else: the next frame.
-				coroutine.resume_time = Time.time;
+				coroutine.resume_time = Time.exact_time;
 		}
 	}
 }

@@ -179,7 +179,7 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
-		internal float resume_time;
+		internal double resume_time;
 		internal Coroutine waiting_for;
 		internal bool done;
 	}
@@ -232,7 +232,9 @@ namespace UnityEngine
 		public static float timeScale = 1;
 		public static float deltaTime { get; internal set; }
 		/// <summary>Scaled game time since the start.</summary>
-		public static float time { get; internal set; }
+		public static float time { get { return (float)exact_time; } }
+		/// <summary>The same kept in double, as the engine keeps it, so frames slowed near 0 still add up.</summary>
+		internal static double exact_time;
 		public static float realtimeSinceStartup { get; internal set; }
 	}
 
