@@ -45,27 +45,6 @@ public static class scenes
 		foreach (var type in classes)
 			instances[type] = (MonoBehaviour)new GameObject(type.Name).AddComponent(type);
 		foreach (var behaviour in instances.Values) fill_fields(behaviour);
-		foreach (var link in same_object)
-			if (instances.Keys.Any(t => t.Name == link[0]))
-				set_field(link[0], link[1], get_field(link[2], link[3]));
-	}
-
-	/// <summary>Fields the scene file points at one object: class, field, then the class and field it shares.</summary>
-	static readonly string[][] same_object =
-	{
-		new[] { "home_ui_script", "player_skelton_ani", "player_act", "skeleton_ani" },
-	};
-
-	static object get_field(string type, string field)
-	{
-		var behaviour = instances.Values.First(b => b.GetType().Name == type);
-		return behaviour.GetType().GetField(field).GetValue(behaviour);
-	}
-
-	static void set_field(string type, string field, object value)
-	{
-		var behaviour = instances.Values.First(b => b.GetType().Name == type);
-		behaviour.GetType().GetField(field).SetValue(behaviour, value);
 	}
 
 	static void fill_fields(MonoBehaviour behaviour)

@@ -216,6 +216,7 @@ public class home_tests
 		Assert.Equal(0, PlayerPrefs.GetInt("BONUS_TIME_ACT_CHK"));
 		Assert.Equal(0, PlayerPrefs.GetInt("BONUS_TIME_ACT_CHK_2"));
 
+		game_manager.sword_5_level = -1;
 		game_manager.blacksmith_time_total = 300;
 		game_manager.blacksmith_time_progress = 0;
 		game.command("click game_manager.blacksmith_make_time_go");
@@ -226,6 +227,7 @@ public class home_tests
 		game.command("8");
 		Assert.Equal("", manager.blacksmith_maje_time_text_home.text);
 		Assert.Equal(0, game_manager.blacksmith_making_now);
+		Assert.Equal(1, game_manager.sword_5_level);
 	}
 
 	[Fact]
@@ -302,6 +304,8 @@ public class home_tests
 		game_manager.artifact_5_level = 2;
 		game_manager.friend_3_get_bool = 1;
 		game_manager.pet_1_level = 1;
+		game_manager.summon_wolf_lv = 2;
+		archive_script.combo_max = 33;
 		game.command("quit");
 		Assert.True(game.ended);
 
@@ -319,6 +323,8 @@ public class home_tests
 		Assert.Equal(2, game_manager.artifact_5_level);
 		Assert.Equal(1, game_manager.friend_3_get_bool);
 		Assert.Equal(1, game_manager.pet_1_level);
+		Assert.Equal(2, game_manager.summon_wolf_lv);
+		Assert.Equal(33, archive_script.combo_max);
 		Assert.Equal("123M", scenes.find<gold_get_script>().gold_num_Text.text);
 	}
 
