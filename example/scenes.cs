@@ -14,6 +14,14 @@ public static class scenes
 	/// <summary>Blank sprites a picture set holds: one more than the highest index the scripts use.</summary>
 	public const int sprite_count = 63;
 
+	/// <summary>
+	/// Objects the play scene keeps switched off until the game shows them: the battle's popups, the
+	/// parked home request, and the gems the loot pool leaves to the scene.
+	/// </summary>
+	static readonly HashSet<string> hidden_at_load = new HashSet<string> { "home_pop_wait_obj", "event_pop_obj",
+		"home_back_pop_obj", "continue_pop_obj", "auto_play_pop", "auto_play_no_pop", "auto_play_bottom_obj", "dungeon_pop_obj",
+		"gem_11_obj", "gem_12_obj", "gem_13_obj", "gem_14_obj", "gem_15_obj" };
+
 	static readonly Dictionary<Type, MonoBehaviour> instances = new Dictionary<Type, MonoBehaviour>();
 	/// <summary>The scene's objects by name: fields of the same name are one object of the scene.</summary>
 	static readonly Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
@@ -72,7 +80,11 @@ public static class scenes
 		string name;
 		if (!same_object.TryGetValue(field_name, out name)) name = field_name;
 		GameObject obj;
-		if (!named.TryGetValue(name, out obj)) named[name] = obj = new GameObject(name);
+		if (!named.TryGetValue(name, out obj))
+		{
+			named[name] = obj = new GameObject(name);
+			if (hidden_at_load.Contains(name)) obj.SetActive(false);
+		}
 		return obj;
 	}
 
