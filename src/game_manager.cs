@@ -2508,6 +2508,7 @@ public class game_manager : MonoBehaviour {
     public GameObject test_btn_set;
     public void test_btn_on_off()
     {
+        test_btn_set.SetActive(!test_btn_set.activeSelf);
     }
 
     public void event_reset()

@@ -1000,7 +1000,7 @@ public class home_ui_script : MonoBehaviour {
             new_shop.SetActive(false);
         }
 
-        if (pop_open_name == "archive" && game_manager.event_ok_count >= 9)
+        if (pop_open_name == "archive" && game_manager.event_ok_count >= 10)
         {
             sound_script.sound_singleton.pop_open_play();
             archive_pop_obj.SetActive(true);
