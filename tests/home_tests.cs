@@ -388,7 +388,8 @@ public class home_tests
 
 		game.command("click game_manager.all_delete");
 		game.command("1.5");
-		Assert.Equal(0, game_manager.intro_chk);
+		// The scene starts again as a first run: the intro has begun.
+		Assert.Equal(1, game_manager.intro_chk);
 		Assert.False(PlayerPrefs.HasKey("INTRO_CHK"));
 		game.command("quit");
 		Assert.False(PlayerPrefs.HasKey("GOLD_TOTAL"));
