@@ -977,8 +977,9 @@ public partial class event_script : MonoBehaviour
         game_manager.intro_chk = 100;
         PlayerPrefs.SetInt("INTRO_CHK", game_manager.intro_chk);
 
-        // Statics outlive the scene. The new scene's Start reads the level and the stage from the
-        // save, which holds neither yet, so both start at 1; these two are not read there.
+        // The new scene's Start reads the level and the stage from the save, which holds neither
+        // yet, so both start at 1. Statics outlive the scene and no Start resets these two: the
+        // fight left home_ui_close set, and a fall during a prompt may leave boss_big_attack set.
         home_ui_script.home_ui_close = false;
         monster_script.boss_big_attack = false;
 
