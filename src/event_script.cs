@@ -246,8 +246,6 @@ public partial class event_script : MonoBehaviour
 
         if (text_script.language_string == "KOREA")
             event_text_right.text = "크윽..!!  ";
-        if (text_script.language_string == "ENGLISH")
-            event_text_right.text = "Ahh...!!!  ";
         if (text_script.language_string == "JAPAN")
             event_text_right.text = "あああ!!  ";
 		if (text_script.language_string == "RUSIA")

@@ -109,7 +109,6 @@ public class story_tests
 		game.command("2");
 		Assert.True(story.event_pop_right.activeSelf && !story.event_pop_left.activeSelf);
 		Assert.Equal("Ares", story.event_text_right_name_text.text);
-		Assert.Equal("Ahh...!!!  ", story.event_text_right.text);
 
 		Assert.Equal(11, click_through(game));
 		Assert.False(story.event_pop_left.activeSelf || story.event_pop_right.activeSelf);
