@@ -5,22 +5,6 @@ using Xunit;
 
 public class equipment_tests
 {
-	/// <summary>As helpers.start_play, with the save kept at the given path, so a second run reads it back.</summary>
-	static host start_play_at(string path, Action set_prefs)
-	{
-		var game = new host(path);
-		Application.systemLanguage = SystemLanguage.English;
-		UnityEngine.Random.InitState(1);
-		set_prefs();
-		game.command("0.5");
-		return game;
-	}
-
-	static string save_path()
-	{
-		return Path.Combine(Path.GetTempPath(), "corin_test_" + Guid.NewGuid().ToString("N") + ".json");
-	}
-
 	/// <summary>Level 5, strength 2, vitality 1, sword 1 at level 3 in hand, artifact 2 at level 1.</summary>
 	static void hero()
 	{
@@ -138,8 +122,8 @@ public class equipment_tests
 	[Fact]
 	public void chests_give_armour_and_summons_that_are_kept_and_applied()
 	{
-		var path = save_path();
-		var game = start_play_at(path, chest_ready);
+		var path = helpers.save_path();
+		var game = helpers.start_play(chest_ready, path);
 		// Seed 0 rolls a summon from the gold chest; monster 31 gives the wolf, "b".
 		monster_script.monster_face_num = 31;
 		UnityEngine.Random.InitState(0);
@@ -175,7 +159,7 @@ public class equipment_tests
 
 		// Both come back on the next start.
 		game.command("quit");
-		game = start_play_at(path, () => { });
+		game = helpers.start_play(() => { }, path);
 		Assert.True(armor_script.armor_q_get_bool);
 		Assert.Equal(17, game_manager.armor_now_num);
 		Assert.Equal("b", game_manager.summon_now_string);
@@ -186,15 +170,15 @@ public class equipment_tests
 	[Fact]
 	public void the_artifact_popup_shows_owned_artifacts_and_the_next_price()
 	{
-		var path = save_path();
-		var game = start_play_at(path, () =>
+		var path = helpers.save_path();
+		var game = helpers.start_play(() =>
 		{
 			hero();
 			PlayerPrefs.SetInt("EVENT_OK_COUNT", 3);
 			PlayerPrefs.SetString("TREASURE_SAVE_STRING", "1100");
 			PlayerPrefs.SetInt("ARTIFACT_1_LEVEL", 2);
 			PlayerPrefs.SetInt("GEM_TOTAL", 700);
-		});
+		}, path);
 		// Artifact 1 at level 2: HP +40%.
 		Assert.Equal(840, game_manager.player_max_hp);
 		game.command("click home_ui_script.btn_artifact_click");
@@ -210,21 +194,21 @@ public class equipment_tests
 		Assert.False(treasure.treasure_new_icon_obj.activeSelf);
 
 		game.command("quit");
-		game = start_play_at(path, () => { });
+		game = helpers.start_play(() => { }, path);
 		Assert.Equal("110000000000000000000000", PlayerPrefs.GetString("TREASURE_SAVE_STRING"));
 	}
 
 	[Fact]
 	public void achievements_count_show_progress_and_mark_a_reached_goal()
 	{
-		var path = save_path();
-		var game = start_play_at(path, () =>
+		var path = helpers.save_path();
+		var game = helpers.start_play(() =>
 		{
 			hero();
 			PlayerPrefs.SetInt("EVENT_OK_COUNT", 10);
 			PlayerPrefs.SetString("MONSTER_KILL_COUNT", "12");
 			PlayerPrefs.SetInt("COMBO_MAX", 7);
-		});
+		}, path);
 		var archive = scenes.find<archive_script>();
 		Assert.Equal(12, archive_script.monster_kill_count);
 		game.command("click home_ui_script.btn_achieve_click");
@@ -239,7 +223,7 @@ public class equipment_tests
 
 		archive_script.heal_count = 3;
 		game.command("quit");
-		game = start_play_at(path, () => { });
+		game = helpers.start_play(() => { }, path);
 		Assert.Equal(12, archive_script.monster_kill_count);
 		Assert.Equal(3, archive_script.heal_count);
 		Assert.Equal(7, archive_script.combo_max);

@@ -8,10 +8,16 @@ using Xunit;
 
 public static class helpers
 {
-	/// <summary>A new run of the example with an empty save; set_prefs writes the save it starts from.</summary>
-	public static host start(Action set_prefs = null)
+	/// <summary>A file for a save no other test uses.</summary>
+	public static string save_path()
 	{
-		var game = new host(Path.Combine(Path.GetTempPath(), "corin_test_" + Guid.NewGuid().ToString("N") + ".json"));
+		return Path.Combine(Path.GetTempPath(), "corin_test_" + Guid.NewGuid().ToString("N") + ".json");
+	}
+
+	/// <summary>A new run of the example on the save at path (a new empty one by default); set_prefs writes the save it starts from.</summary>
+	public static host start(Action set_prefs = null, string path = null)
+	{
+		var game = new host(path ?? save_path());
 		Application.systemLanguage = SystemLanguage.English;
 		UnityEngine.Random.InitState(1);
 		if (set_prefs != null) set_prefs();
@@ -19,9 +25,9 @@ public static class helpers
 	}
 
 	/// <summary>Runs the title until the play scene has started.</summary>
-	public static host start_play(Action set_prefs = null)
+	public static host start_play(Action set_prefs = null, string path = null)
 	{
-		var game = start(set_prefs);
+		var game = start(set_prefs, path);
 		game.command("0.5");
 		Assert.Equal(scenes.play, Engine.scene_name);
 		return game;

@@ -5,23 +5,6 @@ using Xunit;
 
 public class home_tests
 {
-	/// <summary>A run of the example on the given save file, played until the play scene has started.</summary>
-	static host start_at(string path, Action set_prefs = null)
-	{
-		var game = new host(path);
-		Application.systemLanguage = SystemLanguage.English;
-		UnityEngine.Random.InitState(1);
-		if (set_prefs != null) set_prefs();
-		game.command("0.5");
-		Assert.Equal(scenes.play, Engine.scene_name);
-		return game;
-	}
-
-	static string new_save_path()
-	{
-		return Path.Combine(Path.GetTempPath(), "corin_home_" + Guid.NewGuid().ToString("N") + ".json");
-	}
-
 	static void unlocked_game()
 	{
 		helpers.saved_game();
@@ -33,8 +16,8 @@ public class home_tests
 	[Fact]
 	public void home_buttons_open_their_popup_and_close_it_escape_asks_to_quit()
 	{
-		var path = new_save_path();
-		var game = start_at(path, unlocked_game);
+		var path = helpers.save_path();
+		var game = helpers.start_play(unlocked_game, path);
 		var home = scenes.find<home_ui_script>();
 		game.command("1");
 		var buttons = new[]
@@ -277,8 +260,8 @@ public class home_tests
 	[Fact]
 	public void progress_saved_on_pause_focus_and_quit_is_read_back_by_the_next_run()
 	{
-		var path = new_save_path();
-		var game = start_at(path, helpers.saved_game);
+		var path = helpers.save_path();
+		var game = helpers.start_play(helpers.saved_game, path);
 		game_manager.gold_total = 123456789;
 		game_manager.iron_total = 4567;
 		game_manager.key_total = 8;
@@ -309,7 +292,7 @@ public class home_tests
 		game.command("quit");
 		Assert.True(game.ended);
 
-		start_at(path);
+		helpers.start_play(null, path);
 		Assert.Equal(123456789, game_manager.gold_total);
 		Assert.Equal(4567, game_manager.iron_total);
 		Assert.Equal(8, game_manager.key_total);
