@@ -25,9 +25,6 @@ namespace UnityEngine
 		public static Action<string> build_scene;
 		/// <summary>The name of the scene now shown.</summary>
 		public static string scene_name;
-		public static int frame_count;
-
-		public static IEnumerable<GameObject> scene_objects { get { return objects.ToArray(); } }
 
 		/// <summary>Every component of type T in the scene.</summary>
 		public static List<T> find_all<T>() where T : Component
@@ -55,7 +52,6 @@ namespace UnityEngine
 		/// <summary>Runs one frame of game time.</summary>
 		public static void frame()
 		{
-			frame_count++;
 			Time.deltaTime = frame_seconds * Time.timeScale;
 			Time.exact_time += Time.deltaTime;
 			Time.realtimeSinceStartup += frame_seconds;

@@ -304,12 +304,8 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int sleepTimeout;
-		public static int width = 720, height = 1280;
-		public static void SetResolution(int width, int height, bool fullscreen)
-		{
-			Screen.width = width;
-			Screen.height = height;
-		}
+		/// <summary>There is no screen here; the size asked for changes nothing.</summary>
+		public static void SetResolution(int width, int height, bool fullscreen) { }
 	}
 
 	public static class Debug
