@@ -231,9 +231,7 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1;
 		public static float deltaTime { get; internal set; }
-		/// <summary>Scaled game time since the start.</summary>
-		public static float time { get { return (float)exact_time; } }
-		/// <summary>The same kept in double, as the engine keeps it, so frames slowed near 0 still add up.</summary>
+		/// <summary>Scaled game time since the start, kept in double so frames slowed near 0 still add up.</summary>
 		internal static double exact_time;
 		public static float realtimeSinceStartup { get; internal set; }
 	}
