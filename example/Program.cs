@@ -4,6 +4,8 @@
 //   key NAME          press a key for one frame (LeftArrow, RightArrow, UpArrow, DownArrow, Escape)
 //   click CLASS.METHOD [ARG]   call a button's handler on the scene's instance
 //   show              print each label of the scene that has text
+//   pause             the app goes to the background: it loses focus, pauses, the PlayerPrefs are saved
+//   resume            the app comes back: it unpauses, then gets focus
 //   quit              end the game: OnApplicationQuit, then the PlayerPrefs are saved
 using System;
 using System.Globalization;
@@ -50,6 +52,18 @@ public class host
 			click(words[1], words.Length > 2 ? words[2] : null);
 		else if (words[0] == "show")
 			shown = show();
+		else if (words[0] == "pause")
+		{
+			Engine.send_message("OnApplicationFocus", false);
+			Engine.send_message("OnApplicationPause", true);
+			// The phone keeps the PlayerPrefs when the app is sent away.
+			PlayerPrefs.save_file(save_path);
+		}
+		else if (words[0] == "resume")
+		{
+			Engine.send_message("OnApplicationPause", false);
+			Engine.send_message("OnApplicationFocus", true);
+		}
 		else if (words[0] == "quit")
 			Application.Quit();
 		else
@@ -101,7 +115,7 @@ public static class program
 	public static int Main(string[] args)
 	{
 		Console.OutputEncoding = Encoding.UTF8;
-		var game = new host(args.Length > 0 ? args[0] : "corin_save.json");
+		var game = new host(args.Length > 0 ? args[0] : "save.json");
 		Engine.frame();
 		Console.Write(show_title());
 		string line;

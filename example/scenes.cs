@@ -16,11 +16,13 @@ public static class scenes
 
 	/// <summary>
 	/// Objects the play scene keeps switched off until the game shows them: the battle's popups, the
-	/// parked home request, and the gems the loot pool leaves to the scene.
+	/// parked home request, the gems the loot pool leaves to the scene, and the townsfolk (npc_script
+	/// shows them above level 1).
 	/// </summary>
 	static readonly HashSet<string> hidden_at_load = new HashSet<string> { "home_pop_wait_obj", "event_pop_obj",
 		"home_back_pop_obj", "continue_pop_obj", "auto_play_pop", "auto_play_no_pop", "auto_play_bottom_obj", "dungeon_pop_obj",
-		"gem_11_obj", "gem_12_obj", "gem_13_obj", "gem_14_obj", "gem_15_obj" };
+		"gem_11_obj", "gem_12_obj", "gem_13_obj", "gem_14_obj", "gem_15_obj", "npc_people_1_obj", "npc_people_2_obj",
+		"npc_people_3_obj" };
 
 	static readonly Dictionary<Type, MonoBehaviour> instances = new Dictionary<Type, MonoBehaviour>();
 	/// <summary>The scene's objects by name: fields of the same name are one object of the scene.</summary>

@@ -65,13 +65,17 @@ namespace UnityEngine
 			foreach (var behaviour in behaviours.ToArray())
 				if (behaviour.enabled && behaviour.gameObject.activeSelf) call(behaviour, "Update");
 
-			fixed_time_left += Time.deltaTime;
+			// Inside FixedUpdate deltaTime is the fixed step, as in Unity.
+			float frame_delta = Time.deltaTime;
+			fixed_time_left += frame_delta;
+			Time.deltaTime = fixed_seconds;
 			while (fixed_time_left >= fixed_seconds)
 			{
 				fixed_time_left -= fixed_seconds;
 				foreach (var behaviour in behaviours.ToArray())
 					if (behaviour.enabled && behaviour.gameObject.activeSelf) call(behaviour, "FixedUpdate");
 			}
+			Time.deltaTime = frame_delta;
 
 			foreach (var coroutine in coroutines.ToArray())
 			{

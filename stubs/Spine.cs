@@ -9,7 +9,6 @@ namespace Spine
 	public class TrackEntry
 	{
 		public string name;
-		public bool loop;
 		public float delay;
 		public float time;
 	}
@@ -22,7 +21,7 @@ namespace Spine
 
 		public TrackEntry SetAnimation(int track, string name, bool loop)
 		{
-			var entry = new TrackEntry { name = name, loop = loop };
+			var entry = new TrackEntry { name = name };
 			current[track] = entry;
 			queue(track).Clear();
 			return entry;
@@ -31,7 +30,7 @@ namespace Spine
 		/// <summary>Plays after the one before it: after delay seconds, or at its end when delay is 0 or less.</summary>
 		public TrackEntry AddAnimation(int track, string name, bool loop, float delay)
 		{
-			var entry = new TrackEntry { name = name, loop = loop, delay = delay };
+			var entry = new TrackEntry { name = name, delay = delay };
 			if (!current.ContainsKey(track)) current[track] = entry;
 			else queue(track).Add(entry);
 			return entry;

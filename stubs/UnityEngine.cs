@@ -105,7 +105,7 @@ namespace UnityEngine
 		public Vector2 sizeDelta;
 	}
 
-	public enum RigidbodyType2D { Dynamic, Kinematic, Static }
+	public enum RigidbodyType2D { Dynamic, Static }
 
 	public class Rigidbody2D : Component
 	{
@@ -126,9 +126,8 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public float volume = 1;
-		/// <summary>How many times the clip was played: there is no sound here.</summary>
-		public int play_count;
-		public void Play() { play_count++; }
+		/// <summary>There is no sound here.</summary>
+		public void Play() { }
 	}
 
 	public class Material
@@ -189,28 +188,22 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public override string ToString() { return "(" + x + ", " + y + ")"; }
 	}
 
 	public struct Vector3
 	{
 		public float x, y, z;
-		public Vector3(float x, float y) { this.x = x; this.y = y; z = 0; }
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
 		{
 			return new Vector3(Mathf.Lerp(a.x, b.x, t), Mathf.Lerp(a.y, b.y, t), Mathf.Lerp(a.z, b.z, t));
 		}
-
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Color
 	{
 		public float r, g, b, a;
-		public Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; a = 1; }
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 	}
 
@@ -264,11 +257,8 @@ namespace UnityEngine
 
 	public enum SystemLanguage
 	{
-		Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English,
-		Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian,
-		Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian,
-		Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified,
-		ChineseTraditional, Unknown
+		English, French, German, Indonesian, Italian, Japanese, Korean, Polish, Portuguese, Russian, Spanish,
+		Turkish, ChineseSimplified, ChineseTraditional
 	}
 
 	public static class Application
@@ -281,7 +271,7 @@ namespace UnityEngine
 		public static void Quit() { quit_requested = true; }
 	}
 
-	public enum KeyCode { None, Escape, UpArrow, DownArrow, RightArrow, LeftArrow }
+	public enum KeyCode { Escape, UpArrow, DownArrow, RightArrow, LeftArrow }
 
 	public static class Input
 	{

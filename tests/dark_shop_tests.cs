@@ -103,38 +103,24 @@ public class dark_shop_tests
 	}
 
 	[Fact]
-	public void buying_records_applies_pays_and_lists_the_item()
-	{
-		var game = start_shop("", 100000);
-		game.command("click dark_shop_script.dark_shop_set");
-		roll(game, 1);
-		int price = int.Parse(field<Text>("dark_cost_1_text").text);
-
-		game.command("click dark_shop_script.dark_buy 1");
-		game.command("click dark_shop_script.dark_item_buy");
-		Assert.Equal("a", PlayerPrefs.GetString("DARK_ITEM_GET_STRING"));
-		Assert.Equal(1, game_manager.pet_3_level);
-		Assert.Equal(100000 - price, game_manager.gem_total);
-		Assert.Equal(new Vector3(0, -360, 0), field<GameObject>("box_1").transform.localPosition);
-		Assert.False(field<GameObject>("box_1_btn").activeSelf);
-		Assert.Equal("6.7%", field<Text>("collect_text").text);
-		Assert.False(field<GameObject>("dark_buy_pop").activeSelf);
-	}
-
-	[Fact]
-	public void the_owned_list_puts_the_newest_first_and_tells_of_stage_500()
+	public void buying_records_applies_pays_and_lists_the_item_newest_first()
 	{
 		var game = start_shop("bcilmn", 100000);
 		game.command("click dark_shop_script.dark_shop_set");
 		Assert.False(field<GameObject>("dark_no_500_text_obj").activeSelf);
 		roll(game, 1);
+		int price = int.Parse(field<Text>("dark_cost_1_text").text);
+
 		game.command("click dark_shop_script.dark_buy 1");
 		game.command("click dark_shop_script.dark_item_buy");
-
 		Assert.Equal("abcilmn", PlayerPrefs.GetString("DARK_ITEM_GET_STRING"));
-		Assert.Equal(-360f, field<GameObject>("box_1").transform.localPosition.y);
+		Assert.Equal(1, game_manager.pet_3_level);
+		Assert.Equal(100000 - price, game_manager.gem_total);
+		Assert.Equal(new Vector3(0, -360, 0), field<GameObject>("box_1").transform.localPosition);
 		Assert.Equal(-475f, field<GameObject>("box_2").transform.localPosition.y);
+		Assert.False(field<GameObject>("box_1_btn").activeSelf);
 		Assert.Equal("46.7%", field<Text>("collect_text").text);
+		Assert.False(field<GameObject>("dark_buy_pop").activeSelf);
 		Assert.True(field<GameObject>("dark_no_500_text_obj").activeSelf);
 
 		game = start_shop("abcdefghijklmno", 0, 500);

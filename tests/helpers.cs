@@ -11,7 +11,7 @@ public static class helpers
 	/// <summary>A file for a save no other test uses.</summary>
 	public static string save_path()
 	{
-		return Path.Combine(Path.GetTempPath(), "corin_test_" + Guid.NewGuid().ToString("N") + ".json");
+		return Path.Combine(Path.GetTempPath(), "game_test_" + Guid.NewGuid().ToString("N") + ".json");
 	}
 
 	/// <summary>A new run of the example on the save at path (a new empty one by default); set_prefs writes the save it starts from.</summary>

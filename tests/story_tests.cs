@@ -102,7 +102,6 @@ public class story_tests
 		for (int i = 0; i < 60 && story.event_next_btn_obj.activeSelf == false; i++) game.command("0.25");
 		Assert.True(scenes.find<player_act>().event_pop_obj.activeSelf);
 		Assert.True(story.event_pop_left.activeSelf);
-		Assert.Equal("Corin", story.event_text_left_name_text.text);
 		Assert.Equal("We did it!!!  ", story.event_text_left.text);
 
 		game.command("click event_script.event_next_btn_click");
@@ -158,10 +157,11 @@ public class story_tests
 		game.command("20");
 		for (int i = 0; i < people.Length; i++) Assert.NotEqual(start[i], people[i].transform.position.x);
 		Assert.InRange(town.npc_blacksmith_obj.transform.position.x, -551, -149);
-		// The third soldier's walks end on their 1-2 s limit too, not only at his 200-unit bound.
+		// The third soldier's walks end on their 1-2 s limit too, not only at his 200-unit bound (3.3 s).
 		for (int i = 0; i < 50 && town.soldier_3_skeleton_ani.AnimationName != "walk"; i++) game.command("0.1");
-		game.command("2.2");
-		Assert.Equal("idle", town.soldier_3_skeleton_ani.AnimationName);
+		int walked = 0;
+		for (; walked < 40 && town.soldier_3_skeleton_ani.AnimationName == "walk"; walked++) game.command("0.1");
+		Assert.InRange(walked, 1, 21);
 
 		game.command("click player_act.battle_start");
 		game.command("2");

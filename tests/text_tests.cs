@@ -74,15 +74,13 @@ public class text_tests
 			PlayerPrefs.SetInt("PET_2_LEVEL", 1);
 		});
 		var home = scenes.find<home_ui_script>();
-		foreach (var (setter, player, pudy, nero) in new[] { ("text_china_set", "高璘", "Pudy", "Nero"),
-			("text_japan_set", "コリーヌ", "プーディ", "ネロ"), ("text_rusia_set", "Корин", "Pudy", "Нерон"),
-			("text_italy_set", "Corin", "Pudy", "Nero") })
+		foreach (var (setter, pudy, nero) in new[] { ("text_china_set", "Pudy", "Nero"),
+			("text_japan_set", "プーディ", "ネロ"), ("text_rusia_set", "Pudy", "Нерон"), ("text_italy_set", "Pudy", "Nero") })
 		{
 			game.command("click text_script." + setter);
 			// The popup is closed before each opening, as the scene holds it.
 			home.state_pop_obj.SetActive(false);
 			game.command("click home_ui_script.state_pop_click");
-			Assert.Equal(player, home.state_text_name_evan.text);
 			Assert.Equal(pudy, home.state_text_name_pudy_text.text);
 			Assert.Equal(nero, home.state_text_name_nero_text.text);
 			// No file spells Robin but in Latin letters.

@@ -10,12 +10,12 @@ public class title_tests
 		helpers.start();
 		Application.systemLanguage = SystemLanguage.Korean;
 		Engine.frame();
-		Assert.Equal("코린의 모험", scenes.find<title_script>().title_text.text);
+		Assert.Equal("로딩 중입니다. 잠시만 기다려주세요! ", scenes.find<title_script>().trans_text.text);
 
 		helpers.start(() => PlayerPrefs.SetString("LANGUAGE_STRING", "ITALY"));
 		Application.systemLanguage = SystemLanguage.Korean;
 		Engine.frame();
-		Assert.Equal("L'avventura di Corin", scenes.find<title_script>().title_text.text);
+		Assert.Equal("Mi dispiace! La traduzione non è perfetta\nCercherò di fare una buona traduzione.", scenes.find<title_script>().trans_text.text);
 	}
 
 	[Fact]
