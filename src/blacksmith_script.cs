@@ -20,12 +20,22 @@ public class blacksmith_script : MonoBehaviour
 	/// </summary>
 	public static bool black_make_end_use_autoplay_bool;
 
+	/// <summary>The normal make takes this much iron and this many seconds; the immediate make this many gems.</summary>
+	const int make_iron_cost = 1000;
+	const int make_time = 300;
+	const int make_gem_cost = 100;
+
 	public home_ui_script bg_home_ui_script;
 	public text_script text_manager_text_script;
+	public game_manager game_manager_game_manager;
+	public npc_script npc_npc_script;
+	public unityads unityads_unityads;
 
 	//제작 팝업
 	public Text make_sword_name_Text;
 	public GameObject make_btn_set_obj;
+	public Text make_iron_cost_Text;
+	public Text make_gem_cost_Text;
 	//제작 완료 팝업
 	public GameObject make_end_pop_obj;
 	public Text make_end_name_Text;
@@ -33,6 +43,8 @@ public class blacksmith_script : MonoBehaviour
 	void Start()
 	{
 		make_end_pop_obj.SetActive(false);
+		make_iron_cost_Text.text = make_iron_cost.ToString();
+		make_gem_cost_Text.text = make_gem_cost.ToString();
 	}
 
 	/// <summary>The lowest-numbered sword at level -1, or 0 when none waits.</summary>
@@ -51,7 +63,8 @@ public class blacksmith_script : MonoBehaviour
 
 	/// <summary>
 	/// Opening the blacksmith: the new sword is seen, the waiting sword's name is shown and the
-	/// make buttons only while one waits and none is being made.
+	/// make buttons only while one waits and none is being made. The time label shows the
+	/// countdown while one is being made and the normal make's time otherwise.
 	/// </summary>
 	public void blacksmith_first_set()
 	{
@@ -68,6 +81,10 @@ public class blacksmith_script : MonoBehaviour
 			make_sword_name_Text.text = string.Empty;
 		}
 		make_btn_set_obj.SetActive(num != 0 && game_manager.blacksmith_making_now == 0);
+		if (game_manager.blacksmith_making_now == 0)
+		{
+			game_manager_game_manager.blacksmith_maje_time_text.text = (make_time / 60) + ":" + (make_time % 60).ToString("00");
+		}
 
 		if (black_make_end_use_autoplay_bool)
 		{
@@ -78,12 +95,14 @@ public class blacksmith_script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The making countdown has ended: the waiting sword becomes level 1 and is saved, the making
-	/// flag is cleared and saved, and the count of made swords rises. Outside auto play the end
-	/// popup shows it; in auto play the auto play mark does.
+	/// The making countdown has ended, or an immediate make was paid: the waiting sword becomes
+	/// level 1 and is saved, the making flag is cleared and saved, the make buttons hide and the
+	/// count of made swords rises. Outside auto play the end popup shows it; in auto play the auto
+	/// play mark does.
 	/// </summary>
 	public void blacksmith_make_end()
 	{
+		make_btn_set_obj.SetActive(false);
 		game_manager.blacksmith_making_now = 0;
 		PlayerPrefs.SetInt("BLACKSMITH_MAKING_NOW", game_manager.blacksmith_making_now);
 
@@ -112,6 +131,48 @@ public class blacksmith_script : MonoBehaviour
 		}
 
 		new_home_blacksmith_icon_chk();
+	}
+
+	/// <summary>
+	/// The normal make: takes the iron and starts the making countdown from its beginning, saved so
+	/// that a restart resumes it, with the town's blacksmith at work. Refused while iron is short.
+	/// </summary>
+	public void btn_make_iron()
+	{
+		if (game_manager.iron_total < make_iron_cost)
+		{
+			return;
+		}
+		game_manager.iron_total -= make_iron_cost;
+		game_manager_game_manager.get_total_set();
+		make_btn_set_obj.SetActive(false);
+
+		game_manager.comback_second = 0;
+		game_manager.blacksmith_time_progress = 0;
+		game_manager.blacksmith_time_total = make_time;
+		PlayerPrefs.SetInt("BLACKSMITH_TIME_PROGRESS", game_manager.blacksmith_time_progress);
+		PlayerPrefs.SetInt("BLACKSMITH_TIME_TOTAL", game_manager.blacksmith_time_total);
+		game_manager_game_manager.blacksmith_make_time_go();
+		npc_npc_script.blacksmith_work_play();
+	}
+
+	/// <summary>The immediate make: takes the gems and makes the sword at once. Refused while gems are short.</summary>
+	public void btn_make_gem()
+	{
+		if (game_manager.gem_total < make_gem_cost)
+		{
+			return;
+		}
+		game_manager.gem_total -= make_gem_cost;
+		game_manager_game_manager.get_total_set();
+		blacksmith_make_end();
+	}
+
+	/// <summary>The immediate make through the rewarded ad; unityads makes the sword once it was watched.</summary>
+	public void btn_make_ad()
+	{
+		unityads.ad_name = "blacksmith";
+		unityads_unityads.ShowRewardedVideo();
 	}
 
 	/// <summary>

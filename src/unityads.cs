@@ -11,6 +11,7 @@ public class unityads : MonoBehaviour
 
 	public game_manager game_manager_game_manager;
 	public player_act player_spine_player_act;
+	public blacksmith_script blacksmith_pop_blacksmith_script;
 
 	public void ShowRewardedVideo()
 	{
@@ -37,6 +38,10 @@ public class unityads : MonoBehaviour
 				// With the ad icon gone, game_continue revives the hero at once.
 				player_spine_player_act.continue_ad_icon_obj.SetActive(false);
 				player_spine_player_act.game_continue();
+			}
+			else if (ad_name == "blacksmith")
+			{
+				blacksmith_pop_blacksmith_script.blacksmith_make_end();
 			}
 		}
 

@@ -271,6 +271,72 @@ public class equipment_tests
 		Assert.True(blacksmith.make_btn_set_obj.activeSelf);
 	}
 
+	/// <summary>Swords 5 and 7 wait at the blacksmith, who is in town.</summary>
+	static void waiting_swords(string iron, int gems)
+	{
+		helpers.saved_game();
+		PlayerPrefs.SetInt("EVENT_OK_COUNT", 1);
+		PlayerPrefs.SetInt("SWORD_5_LEVEL", -1);
+		PlayerPrefs.SetInt("SWORD_7_LEVEL", -1);
+		PlayerPrefs.SetString("IRON_TOTAL", iron);
+		PlayerPrefs.SetInt("GEM_TOTAL", gems);
+	}
+
+	[Fact]
+	public void the_normal_make_takes_iron_and_counts_down_through_a_restart()
+	{
+		var path = helpers.save_path();
+		var game = helpers.start_play(() => waiting_swords("1500", 0), path);
+		game.command("click home_ui_script.btn_blacksmith_click");
+		game.command("1.5");
+		Assert.Contains("blacksmith_maje_time_text: 5:00", game.command("show"));
+		game.command("click blacksmith_script.btn_make_iron");
+		Assert.Equal(500, game_manager.iron_total);
+		Assert.False(scenes.find<blacksmith_script>().make_btn_set_obj.activeSelf);
+		game.command("2.5");
+		var shown = game.command("show");
+		Assert.Contains("blacksmith_maje_time_text: 4:57", shown);
+		Assert.Contains("blacksmith_maje_time_text_home: 4:57", shown);
+		Assert.Equal("blacksmith_work", scenes.find<npc_script>().npc_blacksmith_skeleton_ani.state.current_name(0));
+
+		game.command("quit");
+		game = helpers.start_play(() => { }, path);
+		var manager = scenes.find<game_manager>();
+		game.command("1");
+		Assert.StartsWith("4:5", manager.blacksmith_maje_time_text_home.text);
+		game.command("300");
+		Assert.Equal(1, game_manager.sword_5_level);
+		Assert.Equal(0, game_manager.blacksmith_making_now);
+		Assert.Equal("", manager.blacksmith_maje_time_text_home.text);
+
+		// Sword 7 waits, but 500 iron is short of the cost.
+		game.command("click blacksmith_script.btn_make_iron");
+		Assert.Equal(500, game_manager.iron_total);
+		Assert.Equal(0, game_manager.blacksmith_making_now);
+	}
+
+	[Fact]
+	public void the_gem_make_makes_the_sword_at_once_while_gems_last()
+	{
+		var game = helpers.start_play(() => waiting_swords("0", 150));
+		game.command("click blacksmith_script.btn_make_gem");
+		Assert.Equal(50, game_manager.gem_total);
+		Assert.Equal(1, game_manager.sword_5_level);
+		Assert.True(scenes.find<blacksmith_script>().make_end_pop_obj.activeSelf);
+		game.command("click blacksmith_script.btn_make_gem");
+		Assert.Equal(50, game_manager.gem_total);
+		Assert.Equal(-1, game_manager.sword_7_level);
+	}
+
+	[Fact]
+	public void the_ad_make_makes_the_sword_once_the_ad_is_watched()
+	{
+		var game = helpers.start_play(() => waiting_swords("0", 0));
+		game.command("click blacksmith_script.btn_make_ad");
+		Assert.Equal(1, game_manager.sword_5_level);
+		Assert.Equal(1, PlayerPrefs.GetInt("SWORD_5_LEVEL"));
+	}
+
 	[Fact]
 	public void a_sword_made_during_auto_play_waits_behind_the_auto_mark()
 	{

@@ -149,7 +149,7 @@ public class home_tests
 	}
 
 	[Fact]
-	public void x2_bonuses_and_the_forge_count_down()
+	public void x2_and_the_bonuses_count_down()
 	{
 		var game = helpers.start_play(() => { helpers.saved_game(); PlayerPrefs.SetInt("STAGE_NUM", 20); });
 		var manager = scenes.find<game_manager>();
@@ -198,19 +198,6 @@ public class home_tests
 		Assert.True(manager.bonus_ad_atk_btn_obj_2.activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("BONUS_TIME_ACT_CHK"));
 		Assert.Equal(0, PlayerPrefs.GetInt("BONUS_TIME_ACT_CHK_2"));
-
-		game_manager.sword_5_level = -1;
-		game_manager.blacksmith_time_total = 300;
-		game_manager.blacksmith_time_progress = 0;
-		game.command("click game_manager.blacksmith_make_time_go");
-		Assert.Equal(1, PlayerPrefs.GetInt("BLACKSMITH_MAKING_NOW"));
-		game.command("2.5");
-		Assert.Equal("4:57", manager.blacksmith_maje_time_text_home.text);
-		game_manager.blacksmith_time_progress = 295;
-		game.command("8");
-		Assert.Equal("", manager.blacksmith_maje_time_text_home.text);
-		Assert.Equal(0, game_manager.blacksmith_making_now);
-		Assert.Equal(1, game_manager.sword_5_level);
 	}
 
 	[Fact]
