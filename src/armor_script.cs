@@ -112,4 +112,20 @@ public class armor_script : MonoBehaviour
 		text_manager_text_script.set_text_armor_name(game_manager.armor_now_num);
 		armor_now_name_Text.text = text_manager_text_script.armor_name_string;
 	}
+
+	/// <summary>
+	/// The equip button of armour num in the cloth popup: an owned one (armour 0 always is) is worn,
+	/// saved as ARMOR_NOW_NUM and applied to the bonuses; an unowned one changes nothing.
+	/// </summary>
+	public void armor_use_click(int num)
+	{
+		if (num > 0 && !game_manager.armor_save_string.Contains(((char)('a' + num - 1)).ToString()))
+		{
+			return;
+		}
+		game_manager.armor_now_num = num;
+		PlayerPrefs.SetInt("ARMOR_NOW_NUM", game_manager.armor_now_num);
+		sword_manager_sword_script.item_total_set();
+		armor_get_set();
+	}
 }

@@ -2669,13 +2669,13 @@ public class game_manager : MonoBehaviour {
 
     /// <summary>
     /// The Stone of dimension (dark item "i"): every weapon's use-level limit is 30% lower than the
-    /// one Start sets, cut down to a whole level (3 becomes 2, 2200 becomes 1540). The values are
-    /// set outright, not scaled, so calling it again, as dark_item_buy and dark_item_set both do
-    /// for a purchase, lowers nothing twice.
+    /// one Start sets, cut down to a whole level (3 becomes 2, 2200 becomes 1540); the starting
+    /// sword keeps its 1. The values are set outright, not scaled, so calling it again, as
+    /// dark_item_buy and dark_item_set both do for a purchase, lowers nothing twice.
     /// </summary>
     public void sword_limit_set()
     {
-        sword_0_limit = (int)(1 * 0.7f);
+        sword_0_limit = 1;
         sword_1_limit = (int)(3 * 0.7f);
         sword_2_limit = (int)(5 * 0.7f);
         sword_3_limit = (int)(7 * 0.7f);

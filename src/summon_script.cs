@@ -174,6 +174,22 @@ public class summon_script : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The equip button of summon num in the summon popup: an owned one is called from now on,
+	/// saved as SUMMON_NOW_STRING and shown beside the hero; an unowned one changes nothing.
+	/// </summary>
+	public void summon_use_click(int num)
+	{
+		if (summon_level_all()[num] < 1)
+		{
+			return;
+		}
+		game_manager.summon_now_string = summon_letter.Substring(num, 1);
+		PlayerPrefs.SetString("SUMMON_NOW_STRING", game_manager.summon_now_string);
+		summon_now_set();
+		summon_pos_up();
+	}
+
+	/// <summary>
 	/// The popup shows the called summon beside the hero, raised to y 305 and z -9 in front of the
 	/// dark backdrop as home_ui_script raises the hero for the cloth popup.
 	/// </summary>

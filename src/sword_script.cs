@@ -126,6 +126,79 @@ public class sword_script : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Sets game_manager's sword_N_level field of sword num.
+	/// </summary>
+	static void sword_level_set(int num, int level)
+	{
+		switch (num)
+		{
+			case 0: game_manager.sword_0_level = level; break;
+			case 1: game_manager.sword_1_level = level; break;
+			case 2: game_manager.sword_2_level = level; break;
+			case 3: game_manager.sword_3_level = level; break;
+			case 4: game_manager.sword_4_level = level; break;
+			case 5: game_manager.sword_5_level = level; break;
+			case 6: game_manager.sword_6_level = level; break;
+			case 7: game_manager.sword_7_level = level; break;
+			case 8: game_manager.sword_8_level = level; break;
+			case 9: game_manager.sword_9_level = level; break;
+			case 10: game_manager.sword_10_level = level; break;
+			case 11: game_manager.sword_11_level = level; break;
+			case 12: game_manager.sword_12_level = level; break;
+			case 13: game_manager.sword_13_level = level; break;
+			case 14: game_manager.sword_14_level = level; break;
+			case 15: game_manager.sword_15_level = level; break;
+			case 16: game_manager.sword_16_level = level; break;
+			case 17: game_manager.sword_17_level = level; break;
+			case 18: game_manager.sword_18_level = level; break;
+			case 19: game_manager.sword_19_level = level; break;
+			case 20: game_manager.sword_20_level = level; break;
+			case 21: game_manager.sword_21_level = level; break;
+			case 22: game_manager.sword_22_level = level; break;
+			case 23: game_manager.sword_23_level = level; break;
+			case 24: game_manager.sword_24_level = level; break;
+			case 25: game_manager.sword_25_level = level; break;
+			case 26: game_manager.sword_26_level = level; break;
+			case 27: game_manager.sword_27_level = level; break;
+			case 28: game_manager.sword_28_level = level; break;
+			case 29: game_manager.sword_29_level = level; break;
+			case 30: game_manager.sword_30_level = level; break;
+			case 31: game_manager.sword_31_level = level; break;
+			case 32: game_manager.sword_32_level = level; break;
+			case 33: game_manager.sword_33_level = level; break;
+			case 34: game_manager.sword_34_level = level; break;
+			case 35: game_manager.sword_35_level = level; break;
+			case 36: game_manager.sword_36_level = level; break;
+			case 37: game_manager.sword_37_level = level; break;
+			case 38: game_manager.sword_38_level = level; break;
+			case 39: game_manager.sword_39_level = level; break;
+			case 40: game_manager.sword_40_level = level; break;
+			case 41: game_manager.sword_41_level = level; break;
+			case 42: game_manager.sword_42_level = level; break;
+			case 43: game_manager.sword_43_level = level; break;
+			case 44: game_manager.sword_44_level = level; break;
+			case 45: game_manager.sword_45_level = level; break;
+			case 46: game_manager.sword_46_level = level; break;
+			case 47: game_manager.sword_47_level = level; break;
+			case 48: game_manager.sword_48_level = level; break;
+			case 49: game_manager.sword_49_level = level; break;
+			case 50: game_manager.sword_50_level = level; break;
+			case 51: game_manager.sword_51_level = level; break;
+			case 52: game_manager.sword_52_level = level; break;
+			case 53: game_manager.sword_53_level = level; break;
+			case 54: game_manager.sword_54_level = level; break;
+			case 55: game_manager.sword_55_level = level; break;
+			case 56: game_manager.sword_56_level = level; break;
+			case 57: game_manager.sword_57_level = level; break;
+			case 58: game_manager.sword_58_level = level; break;
+			case 59: game_manager.sword_59_level = level; break;
+			case 60: game_manager.sword_60_level = level; break;
+			case 61: game_manager.sword_61_level = level; break;
+			case 62: game_manager.sword_62_level = level; break;
+		}
+	}
+
+	/// <summary>
 	/// The swords' upgrade caps by number, as game_manager.Start sets them.
 	/// </summary>
 	public static int[] sword_limit_all()
@@ -277,6 +350,54 @@ public class sword_script : MonoBehaviour
 		player_spine_player_act.skeleton_ani.skeleton.SetAttachment("weapon", "weapon/" + game_manager.sword_now_num.ToString("000"));
 	}
 
+	/// <summary>
+	/// The equip button of sword num in the weapon list: an owned sword whose use level (its cap)
+	/// the hero has reached is worn and saved as SWORD_NOW_NUM; the list already shows use_lv_no
+	/// for one he has not, and that one, or one not owned, changes nothing.
+	/// </summary>
+	public void sword_use_click(int num)
+	{
+		if (sword_level_all()[num] < 1 || game_manager.player_level < sword_limit_all()[num])
+		{
+			return;
+		}
+		game_manager.sword_now_num = num;
+		PlayerPrefs.SetInt("SWORD_NOW_NUM", game_manager.sword_now_num);
+		sword_now_set();
+		damage_total_set();
+		weapon_all_set();
+	}
+
+	/// <summary>
+	/// The upgrade button: the worn sword goes up a level for the cost the popup shows, counted in
+	/// archive_script.upgrade_count and saved. At its cap nothing happens; with too little gold
+	/// sword_cost_no_text shows and nothing changes.
+	/// </summary>
+	public void sword_upgrade_click()
+	{
+		int now = game_manager.sword_now_num;
+		int level = sword_level_all()[now];
+		if (level >= sword_limit_all()[now])
+		{
+			return;
+		}
+		long cost = sword_upgrade_cost(now, level);
+		if (game_manager.gold_total < cost)
+		{
+			text_manager_text_script.sword_cost_no_text.gameObject.SetActive(true);
+			return;
+		}
+		game_manager.gold_total -= cost;
+		sword_level_set(now, level + 1);
+		archive_script.upgrade_count++;
+		PlayerPrefs.SetString("GOLD_TOTAL", game_manager.gold_total.ToString());
+		PlayerPrefs.SetInt("SWORD_" + now + "_LEVEL", level + 1);
+		PlayerPrefs.SetInt("UPGRADE_COUNT", archive_script.upgrade_count);
+		game_manager_game_manager.get_total_set();
+		damage_total_set();
+		weapon_all_set();
+	}
+
 	public void get_sword_total_count()
 	{
 		int[] sword_level = sword_level_all();
@@ -293,10 +414,12 @@ public class sword_script : MonoBehaviour
 	/// <summary>
 	/// The weapon popup: each owned sword's level against its cap (empty while not owned or still
 	/// at the blacksmith), the equipped sword's name, attack, attack after an upgrade and its cost,
-	/// and how many of the 62 swords are collected.
+	/// and how many of the 62 swords are collected. A "not enough money" answer still showing is
+	/// hidden.
 	/// </summary>
 	public void weapon_all_set()
 	{
+		text_manager_text_script.sword_cost_no_text.gameObject.SetActive(false);
 		int[] sword_level = sword_level_all();
 		int[] sword_limit = sword_limit_all();
 		Text[] sword_text = { sword_0_Text, sword_1_Text, sword_2_Text, sword_3_Text, sword_4_Text, sword_5_Text, sword_6_Text, sword_7_Text, sword_8_Text, sword_9_Text,

@@ -151,6 +151,7 @@ public class dark_shop_tests
 		game.command("click dark_shop_script.dark_buy 9");
 		// dark_item_buy calls sword_limit_set, then dark_item_set applies "i" again.
 		game.command("click dark_shop_script.dark_item_buy");
+		Assert.Equal(1, game_manager.sword_0_limit);
 		Assert.Equal(2, game_manager.sword_1_limit);
 		Assert.Equal(64, game_manager.sword_23_limit);
 		Assert.Equal(1540, game_manager.sword_62_limit);

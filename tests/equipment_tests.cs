@@ -391,4 +391,125 @@ public class equipment_tests
 		Assert.False(scenes.find<shop_script>().shop_set_item_3_btn_obj.activeSelf);
 		Assert.True(scenes.find<shop_script>().shop_item_8_btn_obj.activeSelf);
 	}
+
+	[Fact]
+	public void the_equip_button_wears_an_owned_sword_the_hero_can_use_and_keeps_it()
+	{
+		var path = helpers.save_path();
+		var game = helpers.start_play(() =>
+		{
+			hero();
+			PlayerPrefs.SetInt("SWORD_2_LEVEL", 3);
+			PlayerPrefs.SetInt("SWORD_3_LEVEL", 1);
+			PlayerPrefs.SetInt("SWORD_4_LEVEL", -1);
+		}, path);
+		game.command("click home_ui_script.btn_sword_click");
+		game.command("click sword_script.sword_use_click 2");
+		// (5 + 2) * 10 + sword 2 at level 3 (3 * 10 * 3) = 160, +20%.
+		Assert.Equal(192, game_manager.damage_total);
+		Assert.Equal(2, PlayerPrefs.GetInt("SWORD_NOW_NUM"));
+		Assert.Equal("weapon/002", scenes.find<player_act>().skeleton_ani.skeleton.attachments["weapon"]);
+		Assert.Contains("sword_now_atk_Text: ATK 90", game.command("show"));
+
+		// Sword 3 needs level 7; sword 4 waits for the blacksmith; sword 5 is not owned.
+		foreach (var num in new[] { 3, 4, 5 })
+			game.command("click sword_script.sword_use_click " + num);
+		Assert.Equal(2, game_manager.sword_now_num);
+		Assert.Equal(192, game_manager.damage_total);
+
+		game.command("quit");
+		helpers.start_play(() => { }, path);
+		Assert.Equal(2, game_manager.sword_now_num);
+		Assert.Equal(192, game_manager.damage_total);
+	}
+
+	[Fact]
+	public void the_upgrade_button_raises_the_worn_sword_for_its_cost_up_to_the_cap()
+	{
+		var game = helpers.start_play(() =>
+		{
+			hero();
+			PlayerPrefs.SetInt("SWORD_1_LEVEL", 1);
+			PlayerPrefs.SetInt("SWORD_2_LEVEL", 1);
+			PlayerPrefs.SetString("GOLD_TOTAL", "700");
+		});
+		var sword = scenes.find<sword_script>();
+		game.command("click home_ui_script.btn_sword_click");
+		game.command("click sword_script.sword_upgrade_click");
+		Assert.Equal(2, game_manager.sword_1_level);
+		Assert.Equal(500, game_manager.gold_total);
+		Assert.Equal(1, archive_script.upgrade_count);
+		Assert.Equal(2, PlayerPrefs.GetInt("SWORD_1_LEVEL"));
+		Assert.Equal("500", PlayerPrefs.GetString("GOLD_TOTAL"));
+		Assert.Equal(1, PlayerPrefs.GetInt("UPGRADE_COUNT"));
+		Assert.Equal((long)((70 + 40) * 1.2), game_manager.damage_total);
+		Assert.Equal("Lv.2/3", sword.sword_1_Text.text);
+		Assert.Equal("400", sword.sword_upgrade_cost_Text.text);
+
+		// At the cap of 3 nothing changes.
+		game.command("click sword_script.sword_upgrade_click");
+		game.command("click sword_script.sword_upgrade_click");
+		Assert.Equal(3, game_manager.sword_1_level);
+		Assert.Equal(100, game_manager.gold_total);
+		Assert.Equal(2, archive_script.upgrade_count);
+		Assert.False(scenes.find<text_script>().sword_cost_no_text.gameObject.activeSelf);
+
+		// Sword 2 costs 300: not enough money.
+		game.command("click sword_script.sword_use_click 2");
+		game.command("click sword_script.sword_upgrade_click");
+		Assert.True(scenes.find<text_script>().sword_cost_no_text.gameObject.activeSelf);
+		Assert.Equal(1, game_manager.sword_2_level);
+		Assert.Equal(100, game_manager.gold_total);
+		Assert.Equal(2, archive_script.upgrade_count);
+	}
+
+	[Fact]
+	public void the_armour_button_wears_an_owned_armour()
+	{
+		var game = helpers.start_play(() =>
+		{
+			hero();
+			PlayerPrefs.SetString("ARMOR_SAVE_STRING", "hk");
+			PlayerPrefs.SetInt("ARMOR_NOW_NUM", 8);
+		});
+		var armor = scenes.find<armor_script>();
+		game.command("click home_ui_script.pop_click_main_armor");
+		game.command("click armor_script.armor_use_click 11");
+		Assert.Equal(11, game_manager.armor_now_num);
+		Assert.Equal(11, PlayerPrefs.GetInt("ARMOR_NOW_NUM"));
+		Assert.Equal(11, game_manager.upgrade_bonus);
+		Assert.EndsWith(" 11", armor.armor_now_name_Text.text);
+
+		// Armour 12 is not owned; the starting clothes are.
+		game.command("click armor_script.armor_use_click 12");
+		Assert.Equal(11, game_manager.armor_now_num);
+		game.command("click armor_script.armor_use_click 0");
+		Assert.Equal(0, game_manager.defense_bonus);
+	}
+
+	[Fact]
+	public void the_summon_button_calls_an_owned_summon()
+	{
+		var game = helpers.start_play(() =>
+		{
+			hero();
+			PlayerPrefs.SetString("SUMMON_SAVE_STRING", "ab");
+			PlayerPrefs.SetInt("SUMMON_ENT_LV", 2);
+			PlayerPrefs.SetInt("SUMMON_WOLF_LV", 3);
+			PlayerPrefs.SetString("SUMMON_NOW_STRING", "b");
+		});
+		var summon = scenes.find<summon_script>();
+		game.command("click home_ui_script.pop_click_main_summon");
+		game.command("click summon_script.summon_use_click 0");
+		Assert.Equal("a", game_manager.summon_now_string);
+		Assert.Equal("a", PlayerPrefs.GetString("SUMMON_NOW_STRING"));
+		Assert.Equal(200, summon_script.summon_atk);
+		Assert.Equal("Ent Lv.2", summon.summon_now_name_Text.text);
+		Assert.Equal(summon.summon_show_sprite_script.sprite_img[0], summon.summon_show_Image.sprite);
+
+		// The white wolf is not owned.
+		game.command("click summon_script.summon_use_click 2");
+		Assert.Equal("a", game_manager.summon_now_string);
+		Assert.Equal(200, summon_script.summon_atk);
+	}
 }
