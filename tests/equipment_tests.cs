@@ -185,8 +185,8 @@ public class equipment_tests
 		game.command("1.5");
 		var treasure = scenes.find<treasure_script>();
 		Assert.Equal("artifact", home_ui_script.pop_open_name);
-		Assert.Equal("Lv.2", treasure.treasure_1_Text.text);
-		Assert.Equal("Lv.1", treasure.treasure_2_Text.text);
+		Assert.Equal("Lv.2/10", treasure.treasure_1_Text.text);
+		Assert.Equal("Lv.1/10", treasure.treasure_2_Text.text);
 		Assert.Equal("", treasure.treasure_3_Text.text);
 		Assert.Equal("700", treasure.treasure_get_cost_Text.text);
 		Assert.True(treasure.treasure_new_icon_obj.activeSelf);
