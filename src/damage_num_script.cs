@@ -356,10 +356,6 @@ public class damage_num_script : MonoBehaviour
 		// summon_atk is a percentage of damage_total, rolled between 80% and 120%. Example:
 		// damage_total 1000 with summon_atk 150 gives 1200..1800.
 		damage_ran = (long)Random.Range ((game_manager.damage_total)*((summon_script.summon_atk)*0.01f)*0.8f, (game_manager.damage_total)*((summon_script.summon_atk)*0.01f)*1.2f); 
-		// The Summoner's Book (dark item "m") doubles every summon hit.
-		if (game_manager.dark_summon_atk_bool) {
-			damage_ran = damage_ran * 2;
-		}
 		battle_ui_script.hp_monster_now += damage_ran * -1;
 		battle_bottom_ui_set_battle_ui_script.monster_hp_down (); 
 		damage_view_string_set();

@@ -805,8 +805,9 @@ public partial class event_script : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the event popup, stops the party and sends any summon away (an open event popup makes
-    /// summon_hide dismiss it at once), then plays the first line.
+    /// Opens the event popup, stops the party, switches auto play, its bar and the banner off for
+    /// the scene and sends any summon away (an open event popup makes summon_hide dismiss it at
+    /// once), then plays the first line.
     /// </summary>
     void event_start(int first_num, int last_num)
     {
@@ -814,6 +815,7 @@ public partial class event_script : MonoBehaviour
         event_num = first_num;
         event_last_num = last_num;
 
+        player_spine_player_act.auto_play_end_event();
         player_spine_player_act.all_idle();
         player_act.player_go_right_bool = false;
         player_spine_player_act.event_pop_obj.SetActive(true);
@@ -854,8 +856,10 @@ public partial class event_script : MonoBehaviour
 
     /// <summary>
     /// The "next" button. It can only be pressed while it is shown, that is once a line has had
-    /// its delay. After the scene's last line the bubbles close, the stage is recorded and the
-    /// party goes on to the next stage.
+    /// its delay. After the scene's last line the bubbles close, the auto play bar and the banner
+    /// come back if auto play is to resume (the boss's death kept it in auto_play_true_chk, and
+    /// next_stage_corou starts it again), the stage is recorded and the party goes on to the next
+    /// stage.
     /// </summary>
     public void event_next_btn_click()
     {
@@ -875,6 +879,10 @@ public partial class event_script : MonoBehaviour
             event_pop_left.SetActive(false);
             event_pop_right.SetActive(false);
             player_spine_player_act.event_pop_obj.SetActive(false);
+            if (monster_script.auto_play_true_chk)
+            {
+                player_spine_player_act.auto_play_event_end_re_show();
+            }
 
             event_ok_set();
             player_spine_player_act.next_stage_corou_start();
@@ -985,16 +993,15 @@ public partial class event_script : MonoBehaviour
     }
 
     /// <summary>
-    /// The hero has just beaten a normal monster of a new stage so easily (monster_script's rush
-    /// check) that the stage has nothing to hold him: its boss comes in at once, in place of the
-    /// first monster. monster_set goes on to set up the boss.
+    /// The hero meets a stage's first monster strong enough to rush it (monster_script's rush
+    /// check, once a stage): the first sub-stage's kill target, just set by monster_set, counts as
+    /// met, so monster_set moves on to sub-stage 2 at once. While the rush holds, battle_next
+    /// brings each next normal monster in without the walk and the wait; the boss (sub-stage 5)
+    /// still comes after the walk.
     /// </summary>
     public void stage_no_delay()
     {
-        monster_monster_script.monster_set_1_obj.SetActive(false);
-        monster_script.now_monster_num = 0;
-        game_manager.stage_sub_num = 5;
-        text_manager_text_script.stage_num_set();
+        game_manager.stage_monster_kill = monster_monster_script.stage_next_monster_kill_count;
     }
 
     /// <summary>

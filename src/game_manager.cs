@@ -2744,10 +2744,14 @@ public class game_manager : MonoBehaviour {
         sword_62_limit = (int)(2200 * 0.7f);
     }
 
+    // The called summon's attack follows the Summoner's Book.
+    public summon_script summon_manager_summon_script;
+
     /// <summary>
     /// Applies the owned dark-shop items from dark_shop_script.dark_item_get_string, the letters
     /// saved as DARK_ITEM_GET_STRING (Start loads it; dark_item_buy adds the new letter before it
-    /// calls this). Every flag is set from the letters alone, so one that is not owned is cleared.
+    /// calls this). Every flag is set from the letters alone, so one that is not owned is cleared;
+    /// the called summon's attack is set again, doubled or not by the Summoner's Book.
     /// </summary>
     public void dark_item_set()
     {
@@ -2766,6 +2770,7 @@ public class game_manager : MonoBehaviour {
         if (dark_get_string.Contains("k")) { pet_1_up = 1; } else { pet_1_up = 0; }
         dark_defence_item_bool = dark_get_string.Contains("l");
         dark_summon_atk_bool = dark_get_string.Contains("m");
+        summon_manager_summon_script.summon_now_set();
 
         //The ATK, HP, defence and gold items count in item_total_set.
         sword_manager_sword_script.item_total_set();

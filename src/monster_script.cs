@@ -61,7 +61,7 @@ public class monster_script : MonoBehaviour
 
     public static bool boss_big_attack;
     public static float command_attack_time_bar_speed;
-    int stage_next_monster_kill_count;
+    public int stage_next_monster_kill_count;
 
     long monster_level_chk;
     long monster_hp_chk;

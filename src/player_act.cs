@@ -3533,6 +3533,7 @@ public class player_act : MonoBehaviour {
 		{
 			yield return new WaitForSeconds (2.0f);
 			
+			event_chk_bool = false;
 			StartCoroutine (battle_out_coroutine ());
 			
 			home_ui_script.ui_select_pos_x = 0;

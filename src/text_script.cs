@@ -985,20 +985,55 @@ public partial class text_script : MonoBehaviour
 	public Text treasure_box_btn_text_9;
 	public Text view_sword_text;
 
+	// The dark shop's names, in the language dark_shop_script.dark_item_name_set is handed.
+	public dark_shop_script dark_shop_dark_shop_script;
+
 	/// <summary>
-	/// Brings back the language game_manager.game_save keeps as LANGUAGE_STRING. Awake comes before
-	/// every Start of the scene, whatever their order, so no Start (game_manager's calls into the
-	/// sword and stage labels) runs before the tag and the setters' strings are back. A missing key
-	/// reads as empty; an empty or unknown tag leaves the scene's labels as they are.
+	/// Each language: the device's SystemLanguage name title_script matches, the tag kept as
+	/// LANGUAGE_STRING, and the code dark_shop_script.dark_item_name_set takes.
+	/// </summary>
+	static readonly string[,] languages = {
+		{ "Korean", "KOREA", "KOR" }, { "English", "ENGLISH", "ENG" }, { "Japanese", "JAPAN", "JPN" },
+		{ "ChineseSimplified", "CHINA", "CHN" }, { "ChineseTraditional", "TAIWAN", "TWA" }, { "Russian", "RUSIA", "RUS" },
+		{ "German", "GERMANY", "GER" }, { "Italian", "ITALY", "ITA" }, { "French", "FRANCE", "FRA" },
+		{ "Turkish", "TURKEY", "TUR" }, { "Indonesian", "INDONESIA", "IND" }, { "Portuguese", "PORTUGAL", "POR" },
+		{ "Spanish", "SPAIN", "SPA" }, { "Polish", "POLAND", "POL" } };
+
+	/// <summary>
+	/// Brings back the language game_manager.game_save keeps as LANGUAGE_STRING; with none saved
+	/// (a missing key reads as empty) the device language decides, as on the title, and game_save
+	/// keeps it from then on. Awake comes before every Start of the scene, whatever their order,
+	/// so no Start (game_manager's calls into the sword and stage labels) runs before the tag and
+	/// the setters' strings are back. A language without a setter here, or an unknown tag, leaves
+	/// the scene's labels as they are; the dark shop gets its names in either case.
 	/// </summary>
 	void Awake()
 	{
 		language_string = PlayerPrefs.GetString("LANGUAGE_STRING");
+		if (language_string == "")
+		{
+			for (int i = 0; i < languages.GetLength(0); i++)
+			{
+				if (Application.systemLanguage.ToString() == languages[i, 0]) language_string = languages[i, 1];
+			}
+		}
 
 		if (language_string == "JAPAN") text_japan_set();
 		else if (language_string == "RUSIA") text_rusia_set();
 		else if (language_string == "CHINA") text_china_set();
 		else if (language_string == "ITALY") text_italy_set();
+		else dark_item_language_set();
+	}
+
+	/// <summary>
+	/// Hands language_string to the dark shop by its code; an unknown tag hands nothing.
+	/// </summary>
+	void dark_item_language_set()
+	{
+		for (int i = 0; i < languages.GetLength(0); i++)
+		{
+			if (language_string == languages[i, 1]) dark_shop_dark_shop_script.dark_item_name_set(languages[i, 2]);
+		}
 	}
 
 	/// <summary>
@@ -1095,11 +1130,13 @@ public partial class text_script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Gives the language button the chosen language's picture: 9 Japanese, 3 Russian, 7 Chinese,
-	/// 6 Italian.
+	/// Each setter calls this right after it sets language_string: the language button gets the
+	/// chosen language's picture (9 Japanese, 3 Russian, 7 Chinese, 6 Italian) and the dark shop
+	/// its names.
 	/// </summary>
 	public void btn_language_set(int num)
 	{
 		btn_language_Image.sprite = btn_language_sprite_script.sprite_img[num];
+		dark_item_language_set();
 	}
 }

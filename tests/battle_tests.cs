@@ -383,11 +383,12 @@ public class battle_tests
 	}
 
 	[Fact]
-	public void a_boss_dungeon_costs_keys_drops_gems_and_ends_at_home()
+	public void a_boss_dungeon_costs_keys_drops_gems_and_ends_at_home_and_the_companion_fights_on()
 	{
 		var game = helpers.start_play(() =>
 		{
 			helpers.saved_game();
+			PlayerPrefs.SetInt("FRIEND_1_GET_BOOL", 1);
 			PlayerPrefs.SetInt("STAGE_NUM", 5);
 			PlayerPrefs.SetInt("STAGE_SUB_NUM", 3);
 			PlayerPrefs.SetInt("KEY_TOTAL", 100);
@@ -417,6 +418,12 @@ public class battle_tests
 		Assert.Equal(5, game_manager.stage_num);
 		Assert.Equal(3, game_manager.stage_sub_num);
 		Assert.False(player_act.dungeon_start_boss_bool);
+
+		// In the next battle the companion fights again and kills a monster the hero leaves alone.
+		int killed = archive_script.monster_kill_count;
+		game.command("click player_act.battle_start");
+		game.command("6");
+		Assert.True(archive_script.monster_kill_count > killed);
 	}
 
 	[Fact]

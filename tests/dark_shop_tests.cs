@@ -21,7 +21,6 @@ public class dark_shop_tests
 			PlayerPrefs.SetInt("EVENT_OK_COUNT", event_ok_count);
 			PlayerPrefs.SetString("DARK_ITEM_GET_STRING", owned);
 		});
-		game.command("click dark_shop_script.dark_item_name_set ENG");
 		return game;
 	}
 
@@ -163,10 +162,17 @@ public class dark_shop_tests
 	[Fact]
 	public void saved_items_work_in_the_fight_after_a_restart()
 	{
-		// Nero's accessories, Pudy's Helm, Shadow Cloak and Summoner's Book.
+		// Nero's accessories, Pudy's Helm, Shadow Cloak and Summoner's Book; a level-1 Ent called.
 		foreach (var owned in new[] { "", "jklm" })
 		{
-			start_shop(owned);
+			var game = helpers.start_play(() =>
+			{
+				helpers.saved_game();
+				PlayerPrefs.SetInt("EVENT_OK_COUNT", 19);
+				PlayerPrefs.SetString("DARK_ITEM_GET_STRING", owned);
+				PlayerPrefs.SetString("SUMMON_NOW_STRING", "a");
+				PlayerPrefs.SetInt("SUMMON_ENT_LV", 1);
+			});
 			bool with = owned != "";
 			var player = scenes.find<player_act>();
 			var numbers = scenes.find<damage_num_script>();
@@ -184,11 +190,14 @@ public class dark_shop_tests
 			player.skill_heal();
 			Assert.Equal(with ? 2001 : 1001, battle_ui_script.hp_player_now);
 
-			// A summon at 100% hits for 800..1200, doubled by the book.
-			summon_script.summon_atk = 100;
-			numbers.damage_num_summon();
-			Engine.frame();
-			Assert.InRange(damage_num_script.damage_ran, with ? 1600 : 800, with ? 2400 : 1200);
+			// The Ent at 100% hits for 800..1200, doubled by the book once, also after the summon popup.
+			foreach (var command in new[] { "0", "click home_ui_script.pop_click_main_summon" })
+			{
+				game.command(command);
+				numbers.damage_num_summon();
+				Engine.frame();
+				Assert.InRange(damage_num_script.damage_ran, with ? 1600 : 800, with ? 2400 : 1200);
+			}
 
 			// A monster hit of 800..1200 loses 50% at combo 500 with the cloak, at most 90%.
 			game_manager.monster_power = 1000;
@@ -250,10 +259,10 @@ public class dark_shop_tests
 	[Fact]
 	public void the_items_are_named_in_the_chosen_language()
 	{
+		// No language saved: the device's, English.
 		var game = start_shop();
 		Assert.Equal("Baby Dragon", field<Text>("dark_item_1_name").text);
-		game.command("click dark_shop_script.dark_item_name_set KOR");
-		Assert.Equal("차원의 돌", field<Text>("dark_item_9_name").text);
-		Assert.Equal("지금은 마을안에 암흑상인이 없습니다!", field<Text>("dark_text_2").text);
+		game.command("click text_script.text_japan_set");
+		Assert.Equal("別の次元の石", field<Text>("dark_item_9_name").text);
 	}
 }

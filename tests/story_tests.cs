@@ -6,13 +6,12 @@ using Xunit;
 
 public class story_tests
 {
-	/// <summary>A saved game past the intro, in English, at the given stage with its scenes seen up to event_ok.</summary>
+	/// <summary>A saved game past the intro with no language saved (the device's is English), at the given stage with its scenes seen up to event_ok.</summary>
 	static host start_at(int stage, int event_ok)
 	{
 		return helpers.start_play(() =>
 		{
 			helpers.saved_game();
-			PlayerPrefs.SetString("LANGUAGE_STRING", "ENGLISH");
 			PlayerPrefs.SetInt("STAGE_NUM", stage);
 			PlayerPrefs.SetInt("EVENT_OK_COUNT", event_ok);
 		});
@@ -120,6 +119,29 @@ public class story_tests
 	}
 
 	[Fact]
+	public void a_scene_switches_auto_play_and_the_banner_off_and_they_come_back_after_it()
+	{
+		var game = start_at(400, 399);
+		game.command("click player_act.battle_start");
+		game.command("3");
+		game.command("click player_act.auto_play_btn");
+		var hero = scenes.find<player_act>();
+		var banner = scenes.find<admob_script>().banner_view;
+		game_manager.stage_sub_num = 5;
+		monster_script.now_monster_num = 0;
+		scenes.find<monster_script>().king_boss_set();
+		battle_ui_script.hp_monster_now = 0;
+		hero.monster_kill_chk();
+		for (int i = 0; i < 60 && !hero.event_pop_obj.activeSelf; i++) game.command("0.25");
+		Assert.False(hero.auto_play_bottom_obj.activeSelf || banner.shown || game_manager.auto_play);
+
+		click_through(game);
+		Assert.True(hero.auto_play_bottom_obj.activeSelf && banner.shown);
+		game.command("2.5");
+		Assert.True(game_manager.auto_play);
+	}
+
+	[Fact]
 	public void a_bubble_types_its_line_and_shows_it_in_full()
 	{
 		var game = start_at(400, 399);
@@ -215,21 +237,30 @@ public class story_tests
 	}
 
 	[Fact]
-	public void a_rushing_hero_meets_the_boss_at_once_and_night_falls_on_a_revival()
+	public void a_rushing_hero_skips_sub_stage_1_and_the_walks_to_normal_monsters_and_night_falls_on_a_revival()
 	{
 		var game = start_at(30, 30);
 		game.command("click player_act.battle_start");
 		game.command("3");
 		var monsters = scenes.find<monster_script>();
-		Assert.Equal(1, monster_script.now_monster_num);
 
+		// Strong enough at the stage's first monster: sub-stage 1 counts as done, sub-stage 2's monster is there at once.
 		game_manager.damage_total = long.MaxValue / 4;
 		monsters.monster_first_set();
+		Assert.True(monster_script.rush_atk_bool);
+		Assert.Equal(2, game_manager.stage_sub_num);
+		Assert.Equal("30-2", scenes.find<text_script>().stage_text.text);
+		Assert.True(monsters.monster_set_1_obj.activeSelf && game_manager.command_start);
+		// At each sub-stage's kill target the next normal monster comes without a walk; the boss after one.
+		for (int sub = 2; sub < 5; sub++)
+		{
+			for (int kill = 0; kill < 20 && game_manager.stage_sub_num == sub; kill++) monsters.monster_set();
+			Assert.Equal(sub + 1, game_manager.stage_sub_num);
+			Assert.Equal(sub < 4, game_manager.command_start);
+		}
+		game.command("3.5");
 		Assert.Equal(0, monster_script.now_monster_num);
-		Assert.Equal(5, game_manager.stage_sub_num);
 		Assert.True(monsters.boss_set_obj.activeSelf);
-		Assert.False(monsters.monster_set_1_obj.activeSelf);
-		Assert.Equal("30-5", scenes.find<text_script>().stage_text.text);
 
 		var story = scenes.find<event_script>();
 		story.all_black_bg_hide_revival_void();
