@@ -109,7 +109,7 @@ public class blacksmith_script : MonoBehaviour
 		int num = make_wait_sword_num();
 		if (num != 0)
 		{
-			sword_made_set(num);
+			sword_script.sword_level_set(num, 1);
 			PlayerPrefs.SetInt("SWORD_" + num + "_LEVEL", 1);
 			new_sword_get_num = num;
 			new_sword_get_bool = true;
@@ -206,74 +206,5 @@ public class blacksmith_script : MonoBehaviour
 	public void new_home_blacksmith_icon_chk()
 	{
 		bg_home_ui_script.new_blacksmith.SetActive(new_sword_get_bool || (make_wait_sword_num() != 0 && game_manager.blacksmith_making_now == 0));
-	}
-
-	void sword_made_set(int num)
-	{
-		switch (num)
-		{
-			case 1: game_manager.sword_1_level = 1; break;
-			case 2: game_manager.sword_2_level = 1; break;
-			case 3: game_manager.sword_3_level = 1; break;
-			case 4: game_manager.sword_4_level = 1; break;
-			case 5: game_manager.sword_5_level = 1; break;
-			case 6: game_manager.sword_6_level = 1; break;
-			case 7: game_manager.sword_7_level = 1; break;
-			case 8: game_manager.sword_8_level = 1; break;
-			case 9: game_manager.sword_9_level = 1; break;
-			case 10: game_manager.sword_10_level = 1; break;
-			case 11: game_manager.sword_11_level = 1; break;
-			case 12: game_manager.sword_12_level = 1; break;
-			case 13: game_manager.sword_13_level = 1; break;
-			case 14: game_manager.sword_14_level = 1; break;
-			case 15: game_manager.sword_15_level = 1; break;
-			case 16: game_manager.sword_16_level = 1; break;
-			case 17: game_manager.sword_17_level = 1; break;
-			case 18: game_manager.sword_18_level = 1; break;
-			case 19: game_manager.sword_19_level = 1; break;
-			case 20: game_manager.sword_20_level = 1; break;
-			case 21: game_manager.sword_21_level = 1; break;
-			case 22: game_manager.sword_22_level = 1; break;
-			case 23: game_manager.sword_23_level = 1; break;
-			case 24: game_manager.sword_24_level = 1; break;
-			case 25: game_manager.sword_25_level = 1; break;
-			case 26: game_manager.sword_26_level = 1; break;
-			case 27: game_manager.sword_27_level = 1; break;
-			case 28: game_manager.sword_28_level = 1; break;
-			case 29: game_manager.sword_29_level = 1; break;
-			case 30: game_manager.sword_30_level = 1; break;
-			case 31: game_manager.sword_31_level = 1; break;
-			case 32: game_manager.sword_32_level = 1; break;
-			case 33: game_manager.sword_33_level = 1; break;
-			case 34: game_manager.sword_34_level = 1; break;
-			case 35: game_manager.sword_35_level = 1; break;
-			case 36: game_manager.sword_36_level = 1; break;
-			case 37: game_manager.sword_37_level = 1; break;
-			case 38: game_manager.sword_38_level = 1; break;
-			case 39: game_manager.sword_39_level = 1; break;
-			case 40: game_manager.sword_40_level = 1; break;
-			case 41: game_manager.sword_41_level = 1; break;
-			case 42: game_manager.sword_42_level = 1; break;
-			case 43: game_manager.sword_43_level = 1; break;
-			case 44: game_manager.sword_44_level = 1; break;
-			case 45: game_manager.sword_45_level = 1; break;
-			case 46: game_manager.sword_46_level = 1; break;
-			case 47: game_manager.sword_47_level = 1; break;
-			case 48: game_manager.sword_48_level = 1; break;
-			case 49: game_manager.sword_49_level = 1; break;
-			case 50: game_manager.sword_50_level = 1; break;
-			case 51: game_manager.sword_51_level = 1; break;
-			case 52: game_manager.sword_52_level = 1; break;
-			case 53: game_manager.sword_53_level = 1; break;
-			case 54: game_manager.sword_54_level = 1; break;
-			case 55: game_manager.sword_55_level = 1; break;
-			case 56: game_manager.sword_56_level = 1; break;
-			case 57: game_manager.sword_57_level = 1; break;
-			case 58: game_manager.sword_58_level = 1; break;
-			case 59: game_manager.sword_59_level = 1; break;
-			case 60: game_manager.sword_60_level = 1; break;
-			case 61: game_manager.sword_61_level = 1; break;
-			case 62: game_manager.sword_62_level = 1; break;
-		}
 	}
 }

@@ -128,7 +128,7 @@ public class sword_script : MonoBehaviour
 	/// <summary>
 	/// Sets game_manager's sword_N_level field of sword num.
 	/// </summary>
-	static void sword_level_set(int num, int level)
+	public static void sword_level_set(int num, int level)
 	{
 		switch (num)
 		{
