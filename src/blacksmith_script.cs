@@ -135,7 +135,8 @@ public class blacksmith_script : MonoBehaviour
 
 	/// <summary>
 	/// The normal make: takes the iron and starts the making countdown from its beginning, saved so
-	/// that a restart resumes it, with the town's blacksmith at work. Refused while iron is short.
+	/// that a restart resumes it, with the town's blacksmith at work; with the golden anvil the
+	/// sword is made at once. Refused while iron is short.
 	/// </summary>
 	public void btn_make_iron()
 	{
@@ -146,6 +147,13 @@ public class blacksmith_script : MonoBehaviour
 		game_manager.iron_total -= make_iron_cost;
 		game_manager_game_manager.get_total_set();
 		make_btn_set_obj.SetActive(false);
+
+		// The golden anvil (shop item 3) removes the making time: the sword is made at once.
+		if (game_manager.artifact_shop_3 == 1)
+		{
+			blacksmith_make_end();
+			return;
+		}
 
 		game_manager.comback_second = 0;
 		game_manager.blacksmith_time_progress = 0;

@@ -643,18 +643,6 @@ public class game_manager : MonoBehaviour {
         //플레이어 부활
         revival_count = PlayerPrefs.GetInt("REVIVAL_COUNT");
 
-        //대장간
-        blacksmith_time_total = PlayerPrefs.GetInt("BLACKSMITH_TIME_TOTAL");
-        blacksmith_making_now = PlayerPrefs.GetInt("BLACKSMITH_MAKING_NOW");
-
-        // Only a forge marked running is resumed; its remaining time also subtracts
-        // comback_second.
-        if (blacksmith_making_now == 1)
-        {
-            blacksmith_time_progress = PlayerPrefs.GetInt("BLACKSMITH_TIME_PROGRESS");
-            blacksmith_make_time_go();
-        }
-
         stage_num = PlayerPrefs.GetInt("STAGE_NUM");
         stage_sub_num = PlayerPrefs.GetInt("STAGE_SUB_NUM");
 
@@ -730,6 +718,17 @@ public class game_manager : MonoBehaviour {
         sword_60_level = PlayerPrefs.GetInt("SWORD_60_LEVEL");
         sword_61_level = PlayerPrefs.GetInt("SWORD_61_LEVEL");
         sword_62_level = PlayerPrefs.GetInt("SWORD_62_LEVEL");
+        //대장간
+        blacksmith_time_total = PlayerPrefs.GetInt("BLACKSMITH_TIME_TOTAL");
+        blacksmith_making_now = PlayerPrefs.GetInt("BLACKSMITH_MAKING_NOW");
+
+        // Only a forge marked running is resumed; its remaining time also subtracts
+        // comback_second.
+        if (blacksmith_making_now == 1)
+        {
+            blacksmith_time_progress = PlayerPrefs.GetInt("BLACKSMITH_TIME_PROGRESS");
+            blacksmith_make_time_go();
+        }
         //성물
         artifact_1_level = PlayerPrefs.GetInt("ARTIFACT_1_LEVEL");
         artifact_2_level = PlayerPrefs.GetInt("ARTIFACT_2_LEVEL");

@@ -13,6 +13,7 @@ public class treasure_script : MonoBehaviour
 
 	public game_manager game_manager_game_manager;
 	public sword_script sword_manager_sword_script;
+	public battle_ui_script battle_bottom_ui_set_battle_ui_script;
 
 	//성물 팝업
 	public Text treasure_get_cost_Text;
@@ -145,8 +146,8 @@ public class treasure_script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Raises artifact num one level, saves the game and refreshes the bonuses, the gems, the
-	/// popup and the new icon.
+	/// Raises artifact num one level, saves the game and refreshes the bonuses, the HP label, the
+	/// gems, the popup and the new icon.
 	/// </summary>
 	void artifact_level_up(int num)
 	{
@@ -179,6 +180,12 @@ public class treasure_script : MonoBehaviour
 		sword_manager_sword_script.item_total_set();
 		sword_manager_sword_script.damage_total_set();
 		sword_manager_sword_script.player_hp_total_set();
+		// As home_ui_script.stat_hp_click: at home the HP is refilled to the new maximum.
+		if (player_act.battle_ready == 5)
+		{
+			battle_ui_script.hp_player_now = game_manager.player_max_hp;
+		}
+		battle_bottom_ui_set_battle_ui_script.hp_player_set();
 		game_manager_game_manager.get_total_set();
 		treasure_get_set();
 	}

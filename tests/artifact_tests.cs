@@ -57,6 +57,7 @@ public class artifact_tests
 		Assert.Equal(700, game_manager.gem_total);
 		Assert.Equal("Lv.10/10", treasure.treasure_1_Text.text);
 		Assert.Equal(10, PlayerPrefs.GetInt("ARTIFACT_1_LEVEL"));
+		Assert.Contains("hp_player_text_Text: 1500/1500", game.command("show"));
 
 		// At its Max, or not owned: nothing changes.
 		game.command("click treasure_script.treasure_upgrade 1");

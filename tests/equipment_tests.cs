@@ -316,6 +316,41 @@ public class equipment_tests
 	}
 
 	[Fact]
+	public void a_make_that_ended_while_the_game_was_closed_makes_the_sword_at_the_start()
+	{
+		var path = helpers.save_path();
+		var game = helpers.start_play(() => waiting_swords("1500", 0), path);
+		game.command("click home_ui_script.btn_blacksmith_click");
+		game.command("1.5");
+		game.command("click blacksmith_script.btn_make_iron");
+		game.command("60");
+		game.command("quit");
+
+		helpers.start_play(() => PlayerPrefs.SetString("SAVE_GAME_CLOSE_TIME", DateTime.Now.AddSeconds(-600).ToString()), path);
+		Assert.Equal(1, game_manager.sword_5_level);
+		Assert.Equal(1, PlayerPrefs.GetInt("SWORD_5_LEVEL"));
+		Assert.Equal(0, game_manager.blacksmith_making_now);
+		Assert.Equal(500, game_manager.iron_total);
+	}
+
+	[Fact]
+	public void with_the_golden_anvil_the_normal_make_makes_the_sword_at_once()
+	{
+		var game = helpers.start_play(() =>
+		{
+			waiting_swords("1500", 0);
+			PlayerPrefs.SetInt("ARTIFACT_SHOP_3", 1);
+		});
+		game.command("click home_ui_script.btn_blacksmith_click");
+		game.command("1.5");
+		game.command("click blacksmith_script.btn_make_iron");
+		Assert.Equal(1, game_manager.sword_5_level);
+		Assert.Equal(500, game_manager.iron_total);
+		Assert.Equal(0, game_manager.blacksmith_making_now);
+		Assert.True(scenes.find<blacksmith_script>().make_end_pop_obj.activeSelf);
+	}
+
+	[Fact]
 	public void the_gem_make_makes_the_sword_at_once_while_gems_last()
 	{
 		var game = helpers.start_play(() => waiting_swords("0", 150));
