@@ -297,8 +297,9 @@ public class battle_ui_script : MonoBehaviour
 
         // Exact equality is used, so fever starts only when the count lands on exactly 100. Each
         // call adds 1.0 unless fever is active or auto play is on; float drift from the per-frame
-        // drain or the intro increments would skip the trigger.
-        if (fever_num == 100.0f)
+        // drain or the intro increments would skip the trigger. A fever already running, whose
+        // gauge still reads 100, does not start again.
+        if (!fever_bool && fever_num == 100.0f)
         {
             sound_script.sound_singleton.fever_start_play();
             fever_bool = true;
@@ -307,7 +308,7 @@ public class battle_ui_script : MonoBehaviour
 
         // Each hit pushes the attack bar back 3 units. The bar is clamped so it never sits left of
         // its start position of 68.
-        if(monstart_attack_x_pos < 68.0f)
+        if(monstart_attack_x_pos < 71.0f)
         {
             monstart_attack_x_pos = 68.0f;
         }
@@ -416,12 +417,13 @@ public class battle_ui_script : MonoBehaviour
     #region 경험치/접두사 넣으면 뒤에 스트링 생김
     /// <summary>
     /// Threshold is 2*L^3 scaled by 0.8*L, plus 39: about 1.6*L^4 + 39. At level 10 that is 2000 *
-    /// 8 + 39 = 16039. The float factors lose precision once the product grows large.
+    /// 8 + 39 = 16039. The float factors lose precision once the product grows large, and from
+    /// about level 48900 it is held at 9.2e18, within the range of a long.
     /// </summary>
     public void next_exp_set()
     {
         next_exp = (long)((long)game_manager.player_level * (long)game_manager.player_level * game_manager.player_level * 2f);
-        next_exp = (long)(next_exp * (game_manager.player_level * 0.8f)) + 39;
+        next_exp = (long)Mathf.Min(next_exp * (game_manager.player_level * 0.8f), 9.2e18f) + 39;
         // The 0.1 offset keeps zero experience from showing exactly 0; 0 exp against 16039 gives
         // about 0.0000062.
         exp_percent = (game_manager.player_now_exp + 0.1f) / (float)next_exp;

@@ -395,17 +395,22 @@ public class damage_num_script : MonoBehaviour
 		damage_view_string_set();
 		battle_bottom_ui_set_battle_ui_script.fever_minus ();
 		// A big boss attack delays the number by 0.4 seconds so that the sound and the hit effect
-		// land together with it. During the delay, other callers can overwrite the shared ran_ and
-		// rigid_ fields.
+		// land together with it. The string and offsets are kept here, as other hits that land
+		// during the delay overwrite the shared fields.
+		string player_damage_string = damage_total_string;
+		int player_ran_x = ran_x;
+		int player_ran_y = ran_y;
+		int player_rigid_x = rigid_x;
+		int player_rigid_y = rigid_y;
 		if (monster_script.boss_big_attack) {
 			yield return wait_04;
 			sound_script.sound_singleton.kill_play_2 ();
 			effect_manager_effect_script.player_damage_FX_show ();
 		}
 		damage_num_player_Rigidbody2D.gravityScale = 200;
-		damage_num_player_Text.text = damage_total_string;
-		damage_num_player_obj.transform.localPosition = new Vector3 (player_obj.transform.position.x - camera_obj.transform.position.x + ran_x, ran_y, damage_num_player_obj.transform.localPosition.z);
-		damage_num_player_Rigidbody2D.velocity = new Vector2 (rigid_x, rigid_y);
+		damage_num_player_Text.text = player_damage_string;
+		damage_num_player_obj.transform.localPosition = new Vector3 (player_obj.transform.position.x - camera_obj.transform.position.x + player_ran_x, player_ran_y, damage_num_player_obj.transform.localPosition.z);
+		damage_num_player_Rigidbody2D.velocity = new Vector2 (player_rigid_x, player_rigid_y);
 		yield return wait_damage_num_hide;
 		damage_num_player_obj.transform.localPosition = damage_num_hide;
 		damage_num_player_Rigidbody2D.gravityScale = 0;
@@ -495,11 +500,10 @@ public class damage_num_script : MonoBehaviour
 	/// </summary>
 	void monster_damage_total_set()
 	{
-		// The roll is 0..99. The <= test means a total rate of 10 passes on 11 values, so the
-		// chance is rate+1 percent; a total of 0 still gives crits 1% of the time, and 99 or more
-		// always crits.
+		// The roll is 0..99, so a total rate of 10 passes on 10 values: the chance is the rate in
+		// percent, and 100 or more always crits.
 		cri_rate = Random.Range (0, 100);
-		if (cri_rate <= (game_manager.cri_rate+game_manager.cri_rate_bonus)) {
+		if (cri_rate < (game_manager.cri_rate+game_manager.cri_rate_bonus)) {
 			// A green value below 0.8 marks the hit as strong. The number coroutines then draw it
 			// 1.2x larger.
 			color_G = 0.59f;

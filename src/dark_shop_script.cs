@@ -141,13 +141,6 @@ public class dark_shop_script : MonoBehaviour
 						box_15.transform.localPosition = new Vector2 (700f, 1725f);
 				}
 
-				// This reads dark_no_pop_obj before the lines below can hide it. On a first
-				// purchase, the header text may therefore still reflect the state before that
-				// purchase.
-				top_text_chk ();
-
-
-
 				dark_item_get_string = PlayerPrefs.GetString ("DARK_ITEM_GET_STRING");
 
 				// The "no artifacts" popup is hidden only when at least one artifact is owned. An
@@ -155,6 +148,9 @@ public class dark_shop_script : MonoBehaviour
 				if (dark_item_get_string.Length != 0) {
 						dark_no_pop_obj.SetActive (false);
 				}
+
+				// The header follows the popup as it now stands.
+				top_text_chk ();
 
 				// Content height is 115 per owned row plus 155. For example, 3 owned items give
 				// 3*115+155 = 500.

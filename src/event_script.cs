@@ -246,6 +246,8 @@ public partial class event_script : MonoBehaviour
 
         if (text_script.language_string == "KOREA")
             event_text_right.text = "크윽..!!  ";
+        if (text_script.language_string == "ENGLISH")
+            event_text_right.text = "Ahh...!!!  ";
         if (text_script.language_string == "JAPAN")
             event_text_right.text = "あああ!!  ";
 		if (text_script.language_string == "RUSIA")
@@ -452,6 +454,8 @@ public partial class event_script : MonoBehaviour
 
         if (text_script.language_string == "KOREA")
             event_text_left.text = "소중한 것을 지키고자 하는\n의지가 있을때 가능한 것입니다!  ";
+        if (text_script.language_string == "ENGLISH")
+            event_text_left.text = "It is possible when there is a will to protect!  ";
         if (text_script.language_string == "JAPAN")
             event_text_left.text = "守ろうとする意志が\nあるとき可能となる！  ";
         if (text_script.language_string == "RUSIA")

@@ -984,7 +984,7 @@ public class home_ui_script : MonoBehaviour {
             }
         }
 
-        if (pop_open_name == "dungeon")
+        if (pop_open_name == "dungeon" && game_manager.event_ok_count >= 13)
         {
             sound_script.sound_singleton.pop_open_play();
             dungeon_pop_obj.SetActive(true);
@@ -1434,6 +1434,7 @@ public class home_ui_script : MonoBehaviour {
 
                 //스탯 아이템 마크
                 stat_ready_icon_chk();
+                Time.timeScale = 1f;
             }
         }
     }

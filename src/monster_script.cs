@@ -670,6 +670,7 @@ public class monster_script : MonoBehaviour
             boss_name = "wolf";
 
             monster_face_num = 33;
+            monster_what = "lizardman";
         }
         else if (game_manager.stage_num == 7)
         {
@@ -679,6 +680,7 @@ public class monster_script : MonoBehaviour
             boss_name = "wolf";
 
             monster_face_num = 36;
+            monster_what = "ent";
         }
 
         else if (game_manager.stage_num == 8)
@@ -763,6 +765,7 @@ public class monster_script : MonoBehaviour
             boss_name = "wolf";
 
             monster_face_num = 33;
+            monster_what = "lizardman";
         }
         else if (game_manager.stage_num == 21)
         {

@@ -1298,8 +1298,8 @@ public class npc_script : MonoBehaviour
     }
 
     /// <summary>
-    /// Reverse cross-fade back to the king. The blacksmith's values go 0.6, then 0.3 with no 0.4 or
-    /// 0.5, while the king stays the complement of each.
+    /// Reverse cross-fade back to the king: the blacksmith's alpha falls from 1 to 0 in steps of
+    /// 0.1, while the king stays the complement of each.
     /// </summary>
     IEnumerator npc_blacksmith_overlab_hide_corou()
     {
@@ -1328,8 +1328,8 @@ public class npc_script : MonoBehaviour
         npc_boss_king_skeleton_ani.skeleton.a = 0.5f;
         yield return wait_ani_time;
         yield return wait_ani_time;
-        npc_blacksmith_event_skeleton_ani.skeleton.a = 0.6f;
-        npc_boss_king_skeleton_ani.skeleton.a = 0.4f;
+        npc_blacksmith_event_skeleton_ani.skeleton.a = 0.4f;
+        npc_boss_king_skeleton_ani.skeleton.a = 0.6f;
         yield return wait_ani_time;
         yield return wait_ani_time;
         npc_blacksmith_event_skeleton_ani.skeleton.a = 0.3f;

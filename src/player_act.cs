@@ -1278,12 +1278,12 @@ public class player_act : MonoBehaviour {
 		if(magic_combo_count <= 0)
 		{
 			magic_combo_count = 0;
+			chk_magic_combo_count = 0;
 		}
 		else
 		{
 			// Rounds the magic charge to tens for the label. For example, a count of 47 gives 5,
-			// shown as 200 + bonus + 50. When the count hits 0, the last rounded value is still
-			// used.
+			// shown as 200 + bonus + 50.
 			chk_magic_combo_count = Mathf.Round (magic_combo_count * 0.1f);
 		}
 
@@ -1316,7 +1316,9 @@ public class player_act : MonoBehaviour {
 
 	/// <summary>
 	/// Pauses auto play for 1.01 s after a hit so the damage animation is not overwritten by the
-	/// next auto swing. auto_play_true_chk marks that auto play should resume.
+	/// next auto swing. auto_play_true_chk marks that auto play should resume; it does not when
+	/// the player stopped it (which clears the mark), another path already resumed it, the hero
+	/// went home or died in the meantime.
 	/// </summary>
 	IEnumerator auto_play_damage_delay ()
 	{
@@ -1325,10 +1327,13 @@ public class player_act : MonoBehaviour {
 		
 		yield return new WaitForSeconds (1.01f);
 		
-		monster_script.auto_play_true_chk = false;
-		game_manager.auto_play = true;
-		
-		StartCoroutine (auto_play_start());
+		if(monster_script.auto_play_true_chk == true && game_manager.battle_start == true && skeleton_ani.AnimationName != "die")
+		{
+			monster_script.auto_play_true_chk = false;
+			game_manager.auto_play = true;
+			
+			StartCoroutine (auto_play_start());
+		}
 	}
 
 	/// <summary>

@@ -202,9 +202,7 @@ public partial class text_script : MonoBehaviour
 		// The line break is placed by hand to fit the box, so a longer translation may need the
 		// break moved rather than removed.
 		state_info_text_3_1.text = "Критический урон, скорость автоматической\nатаки несколько увеличилась. (Макс: 5 ед / сек)";
-		// This label differs in spelling from the first word on line 182, so the same stat can
-		// show two forms.
-		state_info_text_4.text = "счасть";								//드랍률
+		state_info_text_4.text = "счастье";								//드랍률
 		state_info_text_4_1.text = "Золотые, железные и золотые коробки имеют\nнемного повышенный шанс на приобретение.";
 		btn_state_info_pop_close_text.text = "подтверждение";
 

@@ -69,7 +69,7 @@ public void text_china_set() {
 		option_text_archive.text = "成就";
 		option_text_share.text = "分享";
 		
-		cloud_save_text.text = "구将数据保存到\nGoogle Cloud？";
+		cloud_save_text.text = "将数据保存到\nGoogle Cloud？";
 		cloud_save_text_yes.text = "保存";
 		cloud_save_text_no.text = "关闭";
 		cloud_load_text.text = "您是否要从\nGoogle Cloud加载数据？";

@@ -243,7 +243,7 @@ public partial class text_script : MonoBehaviour
 		
 		state_info_text_4_1.text = "ゴールドと鉄獲得量が増加します\nゴールドボックス獲得確率が増加します。" ;
 		
-		btn_state_info_pop_close_text.text = "Back" ;
+		btn_state_info_pop_close_text.text = "確認" ;
 		// ◆◆◆◆◆鎧◆◆◆◆◆
 		
 		armor_use_text_0.text = "着用" ;

@@ -218,6 +218,8 @@ namespace UnityEngine
 
 		/// <summary>Halves go to the even number, as in Unity.</summary>
 		public static float Round(float f) { return (float)Math.Round(f); }
+
+		public static float Min(float a, float b) { return a < b ? a : b; }
 	}
 
 	public static class Time

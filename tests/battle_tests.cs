@@ -158,6 +158,10 @@ public class battle_tests
 		wait_until(game, () => game_manager.stage_num == 2 && game_manager.command_start);
 		Assert.Equal(1, game_manager.stage_sub_num);
 		Assert.Equal(1, monster_script.now_monster_num);
+
+		// Near the level cap the next level's threshold still fits: the bar starts empty, not below it.
+		helpers.start_play(() => { helpers.saved_game(); PlayerPrefs.SetInt("PLAYER_LEVEL", 49000); });
+		Assert.InRange(battle_ui_script.exp_percent, 0f, 0.001f);
 	}
 
 	[Fact]
@@ -228,8 +232,12 @@ public class battle_tests
 		Assert.Equal("FAILED!", boss.combo_3_text_text.text);
 		Assert.Equal(0, game_manager.command_attack_step);
 		Assert.Equal(1f, Time.timeScale);
+		// A companion's hit that lands while the hero's number waits does not change that number.
+		for (int i = 0; i < 120 && battle_ui_script.hp_player_now == hp; i++) Engine.frame();
+		scenes.find<damage_num_script>().damage_num_friend_1();
 		game.command("0.5");
 		Assert.True(battle_ui_script.hp_player_now < hp);
+		Assert.Equal(formatted(hp - battle_ui_script.hp_player_now), scenes.find<damage_num_script>().damage_num_player_Text.text);
 
 		wait_until(game, () => game_manager.command_attack_step == 1);
 		boss.combo_3_text_text.text = string.Empty;
@@ -349,6 +357,31 @@ public class battle_tests
 		monster_hp = battle_ui_script.hp_monster_now;
 		game.command("2");
 		Assert.Equal(monster_hp, battle_ui_script.hp_monster_now);
+
+		// At the boss a blow holds auto play for a second; stopping it, or going home, then keeps it stopped.
+		game = battle(() =>
+		{
+			PlayerPrefs.SetInt("STAGE_NUM", 3);
+			PlayerPrefs.SetInt("STAGE_SUB_NUM", 4);
+			PlayerPrefs.SetInt("STAT_HP", 1000);
+		});
+		hero = scenes.find<player_act>();
+		tap_until(game, () => monster_script.now_monster_num == 0);
+		wait_until(game, () => game_manager.command_start);
+		game.command("click player_act.auto_play_pop_open");
+		game.command("click player_act.auto_play_btn");
+		wait_until(game, () => monster_script.auto_play_true_chk);
+		game.command("click player_act.auto_play_end");
+		game.command("1.5");
+		Assert.False(game_manager.auto_play);
+		Assert.False(hero.auto_play_bottom_obj.activeSelf);
+		game.command("click player_act.auto_play_pop_open");
+		game.command("click player_act.auto_play_btn");
+		wait_until(game, () => monster_script.auto_play_true_chk);
+		game.command("click player_act.battle_out");
+		game.command("1.5");
+		Assert.False(game_manager.auto_play);
+		Assert.False(hero.auto_play_bottom_obj.activeSelf);
 	}
 
 	[Fact]

@@ -69,6 +69,11 @@ public class home_tests
 		game.command("1.5");
 		game.command("click home_ui_script.btn_achieve_click");
 		Assert.False(home.archive_pop_obj.activeSelf);
+		// The dungeon opens at 13 events, the second tap too.
+		game.command("click home_ui_script.btn_dungeon_click");
+		game.command("1.5");
+		game.command("click home_ui_script.btn_dungeon_click");
+		Assert.False(home.dungeon_pop_obj.activeSelf);
 
 		game.command("click home_ui_script.pop_close");
 		game.command("key Escape");
@@ -145,6 +150,12 @@ public class home_tests
 		game.command("key Escape");
 		Assert.False(home.state_pop_obj.activeSelf);
 		Assert.Equal("", home_ui_script.pop_open_name);
+		Assert.Equal(1f, Time.timeScale);
+
+		// The auto-play stat button closes the popup it opened, and time runs again.
+		game.command("click home_ui_script.state_pop_click_auto");
+		game.command("click home_ui_script.state_pop_click_auto");
+		Assert.False(home.state_pop_obj.activeSelf);
 		Assert.Equal(1f, Time.timeScale);
 	}
 

@@ -25,8 +25,8 @@ public class story_tests
 		Input.press(Array.IndexOf(manager.command_attack_sprite_script.sprite_img, arrow.sprite) == 0 ? KeyCode.LeftArrow : KeyCode.RightArrow);
 	}
 
-	/// <summary>Clicks "next" each time it shows until the scene is over.</summary>
-	static int click_through(host game)
+	/// <summary>Clicks "next" each time it shows until the scene is over; lines gets each left line as it is clicked past.</summary>
+	static int click_through(host game, List<string> lines = null)
 	{
 		var story = scenes.find<event_script>();
 		int clicks = 0;
@@ -35,6 +35,7 @@ public class story_tests
 			game.command("0.25");
 			if (story.event_next_btn_obj.activeSelf)
 			{
+				if (lines != null) lines.Add(story.event_text_left.text);
 				game.command("click event_script.event_next_btn_click");
 				clicks++;
 			}
@@ -107,8 +108,11 @@ public class story_tests
 		game.command("2");
 		Assert.True(story.event_pop_right.activeSelf && !story.event_pop_left.activeSelf);
 		Assert.Equal("Ares", story.event_text_right_name_text.text);
+		Assert.Equal("Ahh...!!!  ", story.event_text_right.text);
 
-		Assert.Equal(11, click_through(game));
+		var lines = new List<string>();
+		Assert.Equal(11, click_through(game, lines));
+		Assert.Contains("It is possible when there is a will to protect!  ", lines);
 		Assert.False(story.event_pop_left.activeSelf || story.event_pop_right.activeSelf);
 		Assert.Equal(400, game_manager.event_ok_count);
 		Assert.Equal(400, PlayerPrefs.GetInt("EVENT_OK_COUNT"));
