@@ -368,20 +368,16 @@ public class battle_tests
 		hero = scenes.find<player_act>();
 		tap_until(game, () => monster_script.now_monster_num == 0);
 		wait_until(game, () => game_manager.command_start);
-		game.command("click player_act.auto_play_pop_open");
-		game.command("click player_act.auto_play_btn");
-		wait_until(game, () => monster_script.auto_play_true_chk);
-		game.command("click player_act.auto_play_end");
-		game.command("1.5");
-		Assert.False(game_manager.auto_play);
-		Assert.False(hero.auto_play_bottom_obj.activeSelf);
-		game.command("click player_act.auto_play_pop_open");
-		game.command("click player_act.auto_play_btn");
-		wait_until(game, () => monster_script.auto_play_true_chk);
-		game.command("click player_act.battle_out");
-		game.command("1.5");
-		Assert.False(game_manager.auto_play);
-		Assert.False(hero.auto_play_bottom_obj.activeSelf);
+		foreach (var leave in new[] { "auto_play_end", "battle_out" })
+		{
+			game.command("click player_act.auto_play_pop_open");
+			game.command("click player_act.auto_play_btn");
+			wait_until(game, () => monster_script.auto_play_true_chk);
+			game.command("click player_act." + leave);
+			game.command("1.5");
+			Assert.False(game_manager.auto_play, leave);
+			Assert.False(hero.auto_play_bottom_obj.activeSelf, leave);
+		}
 	}
 
 	[Fact]
