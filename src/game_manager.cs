@@ -1869,41 +1869,41 @@ public class game_manager : MonoBehaviour {
         // DateTime.Now.ToString(); both sides use the current culture's format. DateTime.Parse
         // throws FormatException on empty or unreadable text, so a stored close time is needed
         // before this runs.
-        TimeSpan timeSpan3 = DateTime.Now - temp_close_time;
+        TimeSpan away_time = DateTime.Now - temp_close_time;
         // Whole seconds since the last save, truncated. The same value goes into four copies so
         // each countdown can zero its own on a fresh start without touching the others. A clock
         // set back gives a negative value, which lengthens every countdown.
-        comback_second = (int)timeSpan3.TotalSeconds;
-        comback_second_x2 = (int)timeSpan3.TotalSeconds;
-        comback_second_bonus = (int)timeSpan3.TotalSeconds;
-        comback_second_bonus_2 = (int)timeSpan3.TotalSeconds;
+        comback_second = (int)away_time.TotalSeconds;
+        comback_second_x2 = (int)away_time.TotalSeconds;
+        comback_second_bonus = (int)away_time.TotalSeconds;
+        comback_second_bonus_2 = (int)away_time.TotalSeconds;
 
         // The hour bands only log; nothing here changes state or grants anything based on them.
-        if (timeSpan3.TotalHours >= 12)
+        if (away_time.TotalHours >= 12)
         {
             print("12 hour come back!");
         }
-        else if (timeSpan3.TotalHours >= 10)
+        else if (away_time.TotalHours >= 10)
         {
             print("10 hour come back!");
         }
-        else if (timeSpan3.TotalHours >= 8)
+        else if (away_time.TotalHours >= 8)
         {
             print("8 hour come back!");
         }
-        else if (timeSpan3.TotalHours >= 6)
+        else if (away_time.TotalHours >= 6)
         {
             print("6 hour come back!");
         }
-        else if (timeSpan3.TotalHours >= 5)
+        else if (away_time.TotalHours >= 5)
         {
             print("5 hour come back!");
         }
-        else if (timeSpan3.TotalHours >= 4)
+        else if (away_time.TotalHours >= 4)
         {
             print("4 hour come back!");
         }
-        else if (timeSpan3.TotalHours >= 3)
+        else if (away_time.TotalHours >= 3)
         {
             print("3 hour come back!");
         }
@@ -2363,7 +2363,7 @@ public class game_manager : MonoBehaviour {
         number_string = (number.ToString());
 
         // long tops out near 9.22E18, so this is the highest band.
-        if (number >= (long)1000000000000000000)
+        if (number >= 1000000000000000000)
         {
             number_string = (number_string.Substring(0, 1) + "." + number_string.Substring(1, 2) + "E");
         }
@@ -2437,7 +2437,7 @@ public class game_manager : MonoBehaviour {
     {
         number_string_2 = (number.ToString());
 
-        if (number >= (long)1000000000000000000)
+        if (number >= 1000000000000000000)
         {
             number_string_2 = (number_string_2.Substring(0, 1) + "." + number_string_2.Substring(1, 2) + "E");
         }

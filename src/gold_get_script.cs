@@ -273,7 +273,7 @@ public class gold_get_script : MonoBehaviour {
 	/// <summary>
 	/// Gap between bursts inside the multi-drop coroutines.
 	/// </summary>
-	WaitForSeconds wait_01;	
+	WaitForSeconds wait_005;	
 	/// <summary>
 	/// Polling interval of the fly loops.
 	/// </summary>
@@ -422,7 +422,7 @@ public class gold_get_script : MonoBehaviour {
 
 		get_num_ani_delay_time = new WaitForSeconds(0.03f);
 
-		wait_01 = new WaitForSeconds(0.05f);
+		wait_005 = new WaitForSeconds(0.05f);
 
 		wait_0015 = new WaitForSeconds(0.015f);
 
@@ -593,7 +593,7 @@ public class gold_get_script : MonoBehaviour {
 	/// </summary>
 	IEnumerator iron_drop_delay()
 	{
-		yield return wait_01;
+		yield return wait_005;
 		iron_drop();
 
 	}	
@@ -612,11 +612,11 @@ public class gold_get_script : MonoBehaviour {
 		gold_drop();
 		gold_drop();
 		iron_drop();
-		yield return wait_01;
+		yield return wait_005;
 		gold_drop();
 		gold_drop();
 		iron_drop();
-		yield return wait_01;
+		yield return wait_005;
 		
 		if(game_manager.stage_num > 100)
 		{
@@ -632,14 +632,14 @@ public class gold_get_script : MonoBehaviour {
 		
 		if(game_manager.stage_num > 300)
 		{
-			yield return wait_01;
+			yield return wait_005;
 			gold_drop();
 			iron_drop();
 		}
 		
 		if(game_manager.stage_num > 400)
 		{
-			yield return wait_01;
+			yield return wait_005;
 			gold_drop();
 			iron_drop();
 		}
@@ -653,7 +653,7 @@ public class gold_get_script : MonoBehaviour {
 	/// </summary>
 	IEnumerator gold_drop_delay ()
 	{
-		yield return wait_01;
+		yield return wait_005;
 
 		if(game_manager.stage_num > 100)
 		{
@@ -673,7 +673,7 @@ public class gold_get_script : MonoBehaviour {
 	IEnumerator gold_drop_delay_2 ()
 	{
 		gold_drop();
-		yield return wait_01;
+		yield return wait_005;
 		
 		
 		if(game_manager.stage_num > 100)
@@ -688,17 +688,17 @@ public class gold_get_script : MonoBehaviour {
 
 		if(game_manager.stage_num > 300)
 		{
-			yield return wait_01;
+			yield return wait_005;
 			gold_drop();
 		}
 		
 		if(game_manager.stage_num > 400)
 		{
-			yield return wait_01;
+			yield return wait_005;
 			gold_drop();
 		}
 
-		yield return wait_01;
+		yield return wait_005;
 		gold_drop();
 
 
@@ -2772,18 +2772,18 @@ public class gold_get_script : MonoBehaviour {
 	IEnumerator chest_drop_1_corou ()
 	{
 		gem_drop_sound = false;
-		yield return wait_01;
-		yield return wait_01;
+		yield return wait_005;
+		yield return wait_005;
 		gold_drop();
 		iron_drop();
 		gold_drop();
 		gold_drop();
-		yield return wait_01;
+		yield return wait_005;
 		gold_drop();
 		iron_drop();
 		gold_drop();
 		gold_drop();
-		yield return wait_01;
+		yield return wait_005;
 		gold_drop();
 		iron_drop();
 		gold_drop();
@@ -2804,13 +2804,13 @@ public class gold_get_script : MonoBehaviour {
 		gold_drop();
 		iron_drop();
 		gold_drop();
-		yield return wait_01;
+		yield return wait_005;
 		gem_drop();
 		gold_drop();
 		gold_drop();
 		iron_drop();
 		gold_drop();
-		yield return wait_01;
+		yield return wait_005;
 		gem_drop();
 		gold_drop();
 		gold_drop();
@@ -2834,19 +2834,19 @@ public class gold_get_script : MonoBehaviour {
 			gem_drop();
 			gem_drop();
 			gem_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
@@ -2868,22 +2868,22 @@ public class gold_get_script : MonoBehaviour {
 			gem_drop();
 			iron_drop();
 			iron_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
 			iron_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
 			iron_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
 			iron_drop();
-			yield return wait_01;
+			yield return wait_005;
 			gem_drop();
 			gem_drop();
 			gem_drop();
@@ -2934,13 +2934,13 @@ public class gold_get_script : MonoBehaviour {
 		key_drop();
 		key_drop();
 		gem_drop();
-		yield return wait_01;
+		yield return wait_005;
 		key_drop();
 		gem_drop();
-		yield return wait_01;
+		yield return wait_005;
 		key_drop();
 		gem_drop();
-		yield return wait_01;
+		yield return wait_005;
 		key_drop();
 		gem_drop();
 	}

@@ -260,7 +260,7 @@ public class npc_script : MonoBehaviour
             // Before the intro is done, the soldier's walk centre moves from 1100 to 220, which
             // matches the 80 and 280 placements below. The placement itself happens whether or not
             // the event-8 branch activated the soldier.
-            soldier_1_x_pos_first = soldier_1_x_pos_first + (-880);
+            soldier_1_x_pos_first -= 880;
             soldier_1_obj.transform.position = new Vector3(80, soldier_1_obj.transform.position.y, npc_show_home_z_pos);
             soldier_2_obj.transform.position = new Vector3(280, soldier_2_obj.transform.position.y, npc_show_home_z_pos);
         }
@@ -305,24 +305,24 @@ public class npc_script : MonoBehaviour
     /// </summary>
     void people_set()
     {
-        string[] cArray = new string[5] { "extra_1", "extra_2", "extra_3", "extra_4", "extra_5" };
-        List<string> collList = new List<string>(cArray);
+        string[] skin_names = new string[5] { "extra_1", "extra_2", "extra_3", "extra_4", "extra_5" };
+        List<string> skin_pool = new List<string>(skin_names);
 
         // The loop runs five times to match the source array, but only the first three draws are
         // used. The last two draws only empty the list.
-        for (int i = 0; i < cArray.Length; i++)
+        for (int i = 0; i < skin_names.Length; i++)
         {
             // The int overload of Random.Range excludes the upper bound, so the index always stays
             // within the shrinking list.
-            int first = UnityEngine.Random.Range(0, collList.Count);
-            string firstString = collList[first];
+            int pick = UnityEngine.Random.Range(0, skin_pool.Count);
+            string skin = skin_pool[pick];
             // Removal is by value, and the entries are unique, so this removes exactly the chosen
             // skin.
-            collList.Remove(collList[first]);
+            skin_pool.Remove(skin_pool[pick]);
 
             if (i == 0)
             {
-                npc_people_1_skeleton_ani.skeleton.SetSkin(firstString);
+                npc_people_1_skeleton_ani.skeleton.SetSkin(skin);
                 npc_people_1_skeleton_ani.skeleton.SetToSetupPose();
                 npc_people_1_skeleton_ani.state.SetAnimation(0, "idle", true);
                 StartCoroutine(npc_people_1_home_life());
@@ -330,7 +330,7 @@ public class npc_script : MonoBehaviour
 
             if (i == 1)
             {
-                npc_people_2_skeleton_ani.skeleton.SetSkin(firstString);
+                npc_people_2_skeleton_ani.skeleton.SetSkin(skin);
                 npc_people_2_skeleton_ani.skeleton.SetToSetupPose();
                 npc_people_2_skeleton_ani.state.SetAnimation(0, "idle", true);
                 StartCoroutine(npc_people_2_home_life());
@@ -338,7 +338,7 @@ public class npc_script : MonoBehaviour
 
             if (i == 2)
             {
-                npc_people_3_skeleton_ani.skeleton.SetSkin(firstString);
+                npc_people_3_skeleton_ani.skeleton.SetSkin(skin);
                 npc_people_3_skeleton_ani.skeleton.SetToSetupPose();
                 npc_people_3_skeleton_ani.state.SetAnimation(0, "idle", true);
                 StartCoroutine(npc_people_3_home_life());
@@ -3571,7 +3571,7 @@ public class npc_script : MonoBehaviour
 
             yield return wait_ani_time;
             npc_ent_obj.transform.position = new Vector3(npc_ent_obj.transform.position.x - (move_speed * 0.5f), npc_ent_obj.transform.position.y, player_obj.transform.position.z - 0.01f);
-            npc_ent_skeleton_ani.skeleton.a += (-0.01f);
+            npc_ent_skeleton_ani.skeleton.a -= 0.01f;
 
         }
     }
@@ -3995,7 +3995,7 @@ public class npc_script : MonoBehaviour
                 break;
             }
 
-            npc_ares_skeleton_ani.skeleton.a += (-0.01f);
+            npc_ares_skeleton_ani.skeleton.a -= 0.01f;
             yield return wait_ani_time;
         }
     }
