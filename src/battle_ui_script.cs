@@ -422,11 +422,11 @@ public class battle_ui_script : MonoBehaviour
     /// </summary>
     public void next_exp_set()
     {
-        next_exp = (long)((long)game_manager.player_level * (long)game_manager.player_level * game_manager.player_level * 2f);
+        next_exp = (long)((long)game_manager.player_level * game_manager.player_level * game_manager.player_level * 2f);
         next_exp = (long)Mathf.Min(next_exp * (game_manager.player_level * 0.8f), 9.2e18f) + 39;
         // The 0.1 offset keeps zero experience from showing exactly 0; 0 exp against 16039 gives
         // about 0.0000062.
-        exp_percent = (game_manager.player_now_exp + 0.1f) / (float)next_exp;
+        exp_percent = (game_manager.player_now_exp + 0.1f) / next_exp;
     }
     long next_exp;
     string player_now_exp_string;

@@ -86,7 +86,7 @@ public class damage_num_script : MonoBehaviour
 	int ran_y;
 	int rigid_x;
 	int rigid_y;
-	int cri_rate;
+	int cri_ran;
 	WaitForSeconds wait_003;
 	WaitForSeconds wait_04;
 	WaitForSeconds wait_damage_num_hide;
@@ -502,8 +502,8 @@ public class damage_num_script : MonoBehaviour
 	{
 		// The roll is 0..99, so a total rate of 10 passes on 10 values: the chance is the rate in
 		// percent, and 100 or more always crits.
-		cri_rate = Random.Range (0, 100);
-		if (cri_rate < (game_manager.cri_rate+game_manager.cri_rate_bonus)) {
+		cri_ran = Random.Range (0, 100);
+		if (cri_ran < (game_manager.cri_rate+game_manager.cri_rate_bonus)) {
 			// A green value below 0.8 marks the hit as strong. The number coroutines then draw it
 			// 1.2x larger.
 			color_G = 0.59f;
@@ -522,7 +522,7 @@ public class damage_num_script : MonoBehaviour
 		if (player_act.skill_attack_bool) {
 			color_G = 0.59f;
 			pet_damage_plus = 200 + game_manager.pet_skill_bonus;
-			pet_damage_plus += (int)(player_act.magic_combo_count * 1);
+			pet_damage_plus += player_act.magic_combo_count;
 			// The factor 0.0100001 sits just above 1/100, so percent products such as 260 * 0.01
 			// do not fall a hair below the whole value and lose a point when cast to long.
 			damage_ran = (long)(game_manager.damage_total * ((pet_damage_plus) * (0.0100001f)));

@@ -36,7 +36,7 @@ public class player_act : MonoBehaviour {
 	public GameObject bg_2_set;
 	public GameObject wood_set;	
 	private float player_taget_x;
-	private int act_ran = 0;
+	private int attack_ani_step = 0;
 	public GameObject monster_1_obj;
 	public Renderer monster_1_Renderer;
 	public SpriteRenderer bg_black_bg_SpriteRenderer;
@@ -882,26 +882,26 @@ public class player_act : MonoBehaviour {
 			
 			// Cycles through four attack animations, 1 → 2 → 3 → 4, and then wraps to 0. Note that
 			// the sword effects for steps 3 and 4 are 4 and 3.
-			act_ran++ ;
+			attack_ani_step++ ;
 			
 			// Clearing the tracks first makes every swing restart cleanly even if the previous one
 			// is still playing.
 			skeleton_ani.state.ClearTracks();
 			
-			if (act_ran == 1) {
+			if (attack_ani_step == 1) {
 				skeleton_ani.state.SetAnimation (0, "attack_1", false);
 
 				effect_manager_effect_script.sword_effect_1_show ();
-			} else if (act_ran == 2) {
+			} else if (attack_ani_step == 2) {
 				skeleton_ani.state.SetAnimation (0, "attack_2", false);
 
 				effect_manager_effect_script.sword_effect_2_show ();
-			} else if (act_ran == 3) {
+			} else if (attack_ani_step == 3) {
 				skeleton_ani.state.SetAnimation (0, "attack_3", false);
 
 				effect_manager_effect_script.sword_effect_4_show ();
-			} else if (act_ran == 4) {
-				act_ran = 0;
+			} else if (attack_ani_step == 4) {
+				attack_ani_step = 0;
 				
 				skeleton_ani.state.SetAnimation(0, "attack_4", false);
 
@@ -1266,8 +1266,8 @@ public class player_act : MonoBehaviour {
 		monster_set_monster_script.monster_attack ();
 		StartCoroutine (player_damage_ani_corou ());
 
-		heal_combo_count = heal_combo_count + -30;
-		magic_combo_count = magic_combo_count + -30;
+		heal_combo_count = heal_combo_count - 30;
+		magic_combo_count = magic_combo_count - 30;
 
 	
 		if(heal_combo_count <= 0)
@@ -1827,7 +1827,7 @@ public class player_act : MonoBehaviour {
 		
 		heal_per.resizeTextMaxSize = 25;
 		
-		// Uses Mathf.Round here while the heal uses truncation. heal_pet_effect_start has already
+		// Uses Mathf.Round here while the heal uses truncation. pet_heal_effect_start has already
 		// zeroed the combo by this point, so the label shows 10 + bonus.
 		heal_per.text = 10 + game_manager.pet_heal_bonus + Mathf.Round (heal_combo_count * 0.1f) + "%";
 	}
@@ -1868,7 +1868,7 @@ public class player_act : MonoBehaviour {
 			
 			yield return new WaitForSeconds (1.0f);
 			
-			pet_2_count = pet_2_count + -1;
+			pet_2_count = pet_2_count - 1;
 		}
 	}
 
@@ -1926,7 +1926,7 @@ public class player_act : MonoBehaviour {
 			
 			yield return new WaitForSeconds (1.0f);
 			
-			pet_1_count = pet_1_count + -1;
+			pet_1_count = pet_1_count - 1;
 		}
 	}
 
@@ -2981,9 +2981,9 @@ public class player_act : MonoBehaviour {
 	/// Shows the summon body for the given type and records the type for summon_walk_idle. Type 1
 	/// is the wolf body, 2 golem, 3 ogre and 4 the last body. Other values change nothing.
 	/// </summary>
-	private void summon_setactive(int num)
+	private void summon_setactive(int type)
 	{
-		if(num == 1)
+		if(type == 1)
 		{
 			summon_type = 1;
 			summon_wolf_obj.SetActive (true);
@@ -2991,7 +2991,7 @@ public class player_act : MonoBehaviour {
 			summon_orger_obj.SetActive (false);
 			summon_ares_obj.SetActive (false);
 		}
-		else if(num == 2)
+		else if(type == 2)
 		{
 			summon_type = 2;
 			summon_wolf_obj.SetActive (false);
@@ -2999,7 +2999,7 @@ public class player_act : MonoBehaviour {
 			summon_orger_obj.SetActive (false);
 			summon_ares_obj.SetActive (false);
 		}
-		else if(num == 3)
+		else if(type == 3)
 		{
 			summon_type = 3;
 			summon_wolf_obj.SetActive (false);
@@ -3007,7 +3007,7 @@ public class player_act : MonoBehaviour {
 			summon_orger_obj.SetActive (true);
 			summon_ares_obj.SetActive (false);
 		}
-		else if(num == 4)
+		else if(type == 4)
 		{
 			summon_type = 4;
 			summon_wolf_obj.SetActive (false);
@@ -4642,7 +4642,7 @@ public class player_act : MonoBehaviour {
 		if(dungeon_no_cost_obj_1.activeSelf == false)
 		{
 			// Keys are taken before the run starts, so leaving early does not refund them.
-			game_manager.key_total = game_manager.key_total + dungeon_key_cost_1 * -1;
+			game_manager.key_total = game_manager.key_total - dungeon_key_cost_1;
 
 			get_set_gold_get_script.key_total_set ();
 
@@ -4671,7 +4671,7 @@ public class player_act : MonoBehaviour {
 	{
 		if(dungeon_no_cost_obj_2.activeSelf == false)
 		{
-			game_manager.key_total = game_manager.key_total + dungeon_key_cost_2 * -1;
+			game_manager.key_total = game_manager.key_total - dungeon_key_cost_2;
 		
 			get_set_gold_get_script.key_total_set ();
 
