@@ -127,8 +127,8 @@ public class archive_script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Row num's receive button (1 to 12): once its count has reached the goal, gives 100 gems (the
-	/// files give no reward), moves the row to its next step, saves and refreshes the rows and the
+	/// Row num's receive button (1 to 12): once its count has reached the goal, gives 100 gems, moves the
+	/// row to its next step, saves and refreshes the rows and the
 	/// home mark. Below the goal nothing happens.
 	/// </summary>
 	public void archive_receive(int num)

@@ -211,7 +211,7 @@ public partial class text_script : MonoBehaviour
 		//아머	(5*4개) = 20
 		armor_use_text_0.text = "оборудовать";
 		// Copies from armor_use_text_0 instead of repeating the literal, so slots 1 to 19 follow
-		// slot 0 and only line 200 needs editing; slot 0 must be assigned first.
+		// slot 0 and only slot 0's line needs editing; slot 0 must be assigned first.
 		armor_use_text_1.text = armor_use_text_0.text;
 		armor_use_text_2.text = armor_use_text_0.text;
 		armor_use_text_3.text = armor_use_text_0.text;
@@ -263,7 +263,7 @@ public partial class text_script : MonoBehaviour
 		treaser_state_btn_text.text = "Узнать больше";
 		treaser_get_btn_text.text = "получить артефакт";
 		treasure_box_btn_text_1.text = "усиливать";
-		// The 24 artifact upgrade buttons copy button 1; changing the word on line 248 updates
+		// The 24 artifact upgrade buttons copy button 1; changing button 1's word updates
 		// them all.
 		treasure_box_btn_text_2.text = treasure_box_btn_text_1.text;
 		treasure_box_btn_text_3.text = treasure_box_btn_text_1.text;
@@ -290,7 +290,7 @@ public partial class text_script : MonoBehaviour
 		treasure_box_btn_text_24.text = treasure_box_btn_text_1.text;
 
 		treaser_get_btn_ok_text.text = "подтверждение";
-		// Depends on btn_artifact_pop_close_text from line 244, so that line must stay above this
+		// Depends on btn_artifact_pop_close_text set above, so that line must stay above this
 		// one.
 		treaser_get_btn_no_text.text = btn_artifact_pop_close_text.text;
 		// Both copy the confirm label set on the line above, so the order of these lines matters.
@@ -364,7 +364,7 @@ public partial class text_script : MonoBehaviour
 		shop_item_8_info_text.text = "Уровень X HP 1% (макс .: 2000%)";
 
 		shop_set_item_1_text.text = "Скидка 1";
-		// Names the items in each set; they must match the item titles on lines 317 to 331 if
+		// Names the items in each set; they must match the shop item titles above if
 		// those are renamed.
 		shop_set_item_1_info_text.text = "Порядок воскрешения, Сапоги ветра, Золотая наковальня";
 		shop_set_item_2_text.text = "Скидка 2";

@@ -54,7 +54,7 @@ public class treasure_script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The level an artifact is strengthened up to. The files give none; 10 is the summons' cap
+	/// The level an artifact is strengthened up to; 10 is the summons' cap
 	/// (gold_get_script) and keeps player_act's and home_ui_script's companion speeds above 0.
 	/// </summary>
 	const int treasure_level_max = 10;
@@ -132,7 +132,7 @@ public class treasure_script : MonoBehaviour
 
 	/// <summary>
 	/// Artifact num's strengthen button (1 to 24): an owned artifact under its Max goes up a level
-	/// for the price the popup shows, the only artifact price the files give. Otherwise nothing
+	/// for the price the popup shows. Otherwise nothing
 	/// happens.
 	/// </summary>
 	public void treasure_upgrade(int num)
